@@ -2,37 +2,10 @@ using System;
 
 namespace MODBUS
 {
-    public class RemoteMCU
+    public partial class RemoteMCU
     {
-        public class RegMASTER1
+        public partial class RegMASTER1
         {
-            private const int Expand_Register1_high_low_address = 1808;
-            private const int Expand_Register17_start_address = 2112;
-            private const int Expand_Register23_start_address = 2208;
-            private const int Expand_Register29_start_address = 2304;
-            private const int Expand_Register1_NAME_address = 3200;
-            private const int Expand_Register5_NAME_address = 3280;
-            private const int Expand_Register9_NAME_address = 3360;
-            private const int Expand_Register13_NAME_address = 3440;
-            private const int Expand_Register_Current_address = 4368;
-            private string[] _Expand_Register_NAME_UINT16; 
-            private UInt16[] _high_low;
-            private UInt16[] _Function_code;
-            private UInt16[] _Expand_Register;
-            private UInt16[] _Expand_Register_Status;
-            private UInt16[] _Expand_Register_ID;
-            private UInt16[] _Expand_Register_IOID;
-            private UInt16[] _Expand_Register_TYPE;
-            private UInt16[] _Expand_Register_Confirm_time;
-            private UInt16[] _Expand_Register_Interval_time;
-            private UInt16[] _Expand_Register_High_limitH;
-            private UInt16[] _Expand_Register_High_limitL;
-            private UInt16[] _Expand_Register_Low_limitH;
-            private UInt16[] _Expand_Register_Low_limitL;
-            private string[] _Expand_Register_NAME;
-            private Modbus objMB;
-            private byte Addr;
-
             public MODBUSRESULT Read()
             {
                 string szRegValue = "";

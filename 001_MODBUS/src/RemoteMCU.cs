@@ -349,6 +349,18 @@ namespace MODBUS
             }
         }
 
+        public class RegOperatingRecords
+        {
+            private Modbus objMB;
+            private byte Addr;
+
+            public RegOperatingRecords(byte _Addr, Modbus mb)
+            {
+                objMB = mb;
+                Addr = _Addr;
+            }
+        }
+
         public partial class RegDINTRIGGER
         {
 
