@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.IO.Ports;
 using MODBUS;
@@ -65,6 +68,21 @@ namespace Tests
         {
             var mcu = new RemoteMCU(1, "/dev/no-such-port", 9600, Parity.None, 500);
             Assert.Equal(MODBUSRESULT.OTHER_ERR, mcu.ASSOCIATE.Read());
+        }
+
+        [Fact]
+        public void ExamplePrintsTheDevicesInfoAndClock()
+        {
+            var mcu = _dev.Connect();
+            mcu.SysTimes_COF.SysTimes = new ushort[] { 2027, 2, 3, 3, 4, 5, 6 };
+            Assert.Equal(MODBUSRESULT.OK, mcu.SysTimes_COF.Write());
+            Assert.Equal(MODBUSRESULT.OK, new Modbus(_dev.Port, 9600, Parity.None, 500).WriteMultiRegister("01", 16, 0xE, "0105"));
+            var run = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReadDevice.exe") + " " + _dev.Port) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = run.StandardOutput.ReadToEnd();
+            run.WaitForExit();
+            Assert.Equal(0, run.ExitCode);
+            Assert.Contains("Product: S273-RTU, version 261", output);
+            Assert.Contains("Clock: 2027-02-03 04:05:06, day of week 3", output);
         }
     }
 }

@@ -413,7 +413,7 @@ namespace MODBUS
 
                         _TCP2_Port = Convert.ToUInt16(Modbus.GetRegValue(ret, 13, 1), 16);
                         _TCP2_UDP = Convert.ToUInt16(Modbus.GetRegValue(ret, 14, 1), 16);
-                        _Reboot_Times2 = Convert.ToUInt16(Modbus.GetRegValue(ret, 16, 1), 16);
+                        _Reboot_Times2 = Convert.ToUInt16(Modbus.GetRegValue(ret, 15, 1), 16);
                     }
                     catch
                     {
@@ -858,11 +858,38 @@ namespace MODBUS
 
             public MODBUSRESULT Read()
             {
-                return MODBUSRESULT.DataFormatError;
+                string data = "";
+                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, AddAlarmConfig, 8, out data);
+                if (ret == MODBUSRESULT.OK)
+                {
+                    try
+                    {
+                        for (int i = 0; i < 8; i++)
+                        {
+                            _Config[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i, 1), 16);
+                        }
+                        return MODBUSRESULT.OK;
+                    }
+                    catch
+                    {
+                        return MODBUSRESULT.DataFormatError;
+                    }
+                }
+                else
+                {
+                    return ret;
+                }
             }
             public MODBUSRESULT Write()
             {
-                return MODBUSRESULT.DataFormatError;
+                string data = "";
+                uint ui16;
+                for (int i = 0; i < 8; i++)
+                {
+                    ui16 = System.Convert.ToUInt16(this._Config[i]);
+                    data += ui16.ToString("X4");
+                }
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AddAlarmConfig, data);
             }
         }
         /// <summary>
