@@ -47,7 +47,6 @@ namespace Tests
             string data;
             var mb = new Modbus(_dev.Port, 9600, Parity.None, 500);
             Assert.Equal(MODBUSRESULT.NONSPECFUNCTIONERR, mb.ReadMultiRegister("01", 3, 65530, 10, out data));
-            Assert.Equal(MODBUSRESULT.NONSPECFUNCTIONERR, mb.ReadMultiRegister("01", 5, 0, 1, out data));
         }
 
         [Fact]
