@@ -856,40 +856,14 @@ namespace MODBUS
                 _Config = new ushort[8];
             }
 
+            // the same 8 registers at AddAlarmConfig as RegCOM_DEBUG, read and written by it
             public MODBUSRESULT Read()
             {
-                string data = "";
-                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, AddAlarmConfig, 8, out data);
-                if (ret == MODBUSRESULT.OK)
-                {
-                    try
-                    {
-                        for (int i = 0; i < 8; i++)
-                        {
-                            _Config[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i, 1), 16);
-                        }
-                        return MODBUSRESULT.OK;
-                    }
-                    catch
-                    {
-                        return MODBUSRESULT.DataFormatError;
-                    }
-                }
-                else
-                {
-                    return ret;
-                }
+                return new RegCOM_DEBUG(Addr, objMB) { Config = _Config }.Read();
             }
             public MODBUSRESULT Write()
             {
-                string data = "";
-                uint ui16;
-                for (int i = 0; i < 8; i++)
-                {
-                    ui16 = System.Convert.ToUInt16(this._Config[i]);
-                    data += ui16.ToString("X4");
-                }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AddAlarmConfig, data);
+                return new RegCOM_DEBUG(Addr, objMB) { Config = _Config }.Write();
             }
         }
         /// <summary>
