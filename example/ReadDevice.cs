@@ -9,6 +9,11 @@ class ReadDevice
 {
     static int Main(string[] args)
     {
+        if (args.Length == 0)
+        {
+            Console.WriteLine("Usage: mono ReadDevice.exe PORT [STATION]");
+            return 1;
+        }
         RemoteMCU mcu = new RemoteMCU(args.Length > 1 ? byte.Parse(args[1]) : (byte)1, args[0], 9600, Parity.None, 1000);
         MODBUSRESULT ret = mcu.UserInfo.Read();
         if (ret == MODBUSRESULT.OK)

@@ -1,21 +1,26 @@
 // Stand-in for the RTU controller, which is a device and is not here: a small Modbus RTU
 // slave on one end of a serial line. Functions 3 and 4 read and 16 writes one map of 65536
 // registers, all zero at start; another function or a range past the map gets an exception
-// answer; a frame with a bad CRC or for another station gets no answer.
-// Usage: mono RtuDevice.exe PORT [STATION]
+// answer, and so does a write that touches a register of the READONLY list; a frame with a bad
+// CRC or for another station gets no answer.
+// Usage: mono RtuDevice.exe PORT [STATION] [READONLY: register,register,...]
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Linq;
 
 namespace RtuDevice
 {
     static class Program
     {
         static ushort[] registers = new ushort[65536];
+        static int[] readOnly = new int[0];
 
         static void Main(string[] args)
         {
             byte station = args.Length > 1 ? byte.Parse(args[1]) : (byte)1;
+            if (args.Length > 2)
+                readOnly = args[2].Split(',').Select(int.Parse).ToArray();
             SerialPort port = new SerialPort(args[0], 9600, Parity.None, 8, StopBits.One);
             port.Open();
             Console.WriteLine("ready");
@@ -56,7 +61,7 @@ namespace RtuDevice
                     ans.Add((byte)registers[start + i]);
                 }
             }
-            else if (func == 16 && len == 9 + 2 * count && start + count <= registers.Length)
+            else if (func == 16 && len == 9 + 2 * count && start + count <= registers.Length && !readOnly.Any(r => r >= start && r < start + count))
             {
                 for (int i = 0; i < count; i++)
                     registers[start + i] = (ushort)(req[7 + 2 * i] << 8 | req[8 + 2 * i]);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO.Ports;
 using System.Linq;
 using MODBUS;
@@ -350,6 +351,30 @@ namespace Tests
             Assert.Equal("F3", back.MASTER2.Expand_Register_NAME[15].TrimEnd('\0'));
             Assert.Equal(20, back.MASTER3.Expand_Register_Interval_time[9]);
             Assert.Equal("L4", back.MASTER3.Expand_Register_NAME[8].TrimEnd('\0'));
+        }
+
+        /// <summary>Each block's writes against a device that refuses one register of an early write (of the names for MASTER2).</summary>
+        [Fact]
+        public void WritesReportAnEarlyBlockTheDeviceRefused()
+        {
+            string[] blocks = { "DINTRIGGER", "DIN_ALARM", "AINTRIGGER", "AIN_ALARM", "DOUT_COF", "TEL_COF", "DEVICE_COF", "SEC_TIMER", "GPRS_COF", "MASTER0", "MASTER1", "MASTER2", "MASTER3" };
+            using (var line = new StandIn(1, "208,242,280,370,96,800,2,472,535,1856,2112,3520,2624"))
+            {
+                var mcu = line.Connect();
+                var unreported = new List<string>();
+                foreach (var b in blocks)
+                    foreach (var m in new[] { "Write", "Export_Read", "Import_Write" })
+                    {
+                        object reg = typeof(RemoteMCU).GetProperty(b).GetValue(mcu);
+                        var method = reg.GetType().GetMethod(m);
+                        if (method != null && (MODBUSRESULT)method.Invoke(reg, null) != (m == "Export_Read" ? MODBUSRESULT.OK : MODBUSRESULT.NONSPECFUNCTIONERR))
+                            unreported.Add(b + "." + m);
+                    }
+                Assert.Empty(unreported);
+                string flag;
+                Assert.Equal(MODBUSRESULT.OK, new Modbus(line.Port, 9600, Parity.None, 500).ReadMultiRegister("01", 3, 0x1D7, 1, out flag));
+                Assert.Equal("0000", flag);
+            }
         }
 
         private static readonly string[] Exported = { "AINTRIGGER", "DEVICE_COF", "DINTRIGGER", "DOUT_COF", "TEL_COF", "MASTER0", "MASTER1", "MASTER2", "MASTER3" };

@@ -9,7 +9,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>A pty pair as the serial line, with the RTU stand-in on its device end (none for station null).</summary>
+    /// <summary>A pty pair as the serial line, with the RTU stand-in on its device end (none for station null),
+    /// refusing writes to the readOnly registers.</summary>
     public sealed class StandIn : IDisposable
     {
         public readonly string Port;
@@ -17,7 +18,7 @@ namespace Tests
 
         public StandIn() : this(1) { }
 
-        internal StandIn(int? station)
+        internal StandIn(int? station, string readOnly = "")
         {
             string dir = Path.Combine(Path.GetTempPath(), "rtu" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -27,7 +28,7 @@ namespace Tests
                 Thread.Sleep(20);
             Process.Start("stty", "-F " + dir + "/dev raw -echo").WaitForExit();
             if (station != null)
-                Assert.Equal("ready", Start("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RtuDevice.exe") + " " + dir + "/dev " + station).StandardOutput.ReadLine());
+                Assert.Equal("ready", Start("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RtuDevice.exe") + " " + dir + "/dev " + station + " " + readOnly).StandardOutput.ReadLine());
         }
 
         public RemoteMCU Connect(byte station = 1)

@@ -21,6 +21,7 @@ namespace MODBUS
                 int[] blockAddress = { Expand_Register33_start_address, Expand_Register39_start_address, Expand_Register45_start_address };
 
                 string data;
+                MODBUSRESULT result;
                 for (int block = 0; block < 3; block++)
                 {
                     data = "";
@@ -40,16 +41,17 @@ namespace MODBUS
                         for (int j = count; j < 8; j += 2)
                             data += "0000";
                     }
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 16, blockAddress[block], data);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, blockAddress[block], data);
+                    if (result != MODBUSRESULT.OK) return result;
                 }
 
                 data = "";
                 for (int i = 0; i < 16; i++)
                     data += _high_low[i].ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, data);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, data);
+                if (result != MODBUSRESULT.OK) return result;
 
                 int[] nameAddress = { Expand_Register1_NAME_address, Expand_Register5_NAME_address, Expand_Register9_NAME_address, Expand_Register13_NAME_address };
-                MODBUSRESULT result = default(MODBUSRESULT);
                 for (int block = 0; block < 4; block++)
                 {
                     data = "";
@@ -68,6 +70,7 @@ namespace MODBUS
                             data += "00";
                     }
                     result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, nameAddress[block], data);
+                    if (result != MODBUSRESULT.OK) return result;
                 }
                 return result;
             }
@@ -85,6 +88,7 @@ namespace MODBUS
                 int[] blockAddress = { Expand_Register33_start_address, Expand_Register39_start_address, Expand_Register45_start_address };
 
                 string data;
+                MODBUSRESULT result;
                 for (int block = 0; block < 3; block++)
                 {
                     data = "";
@@ -104,22 +108,24 @@ namespace MODBUS
                         for (int j = count; j < 8; j += 2)
                             data += "0000";
                     }
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 16, blockAddress[block], data);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, blockAddress[block], data);
+                    if (result != MODBUSRESULT.OK) return result;
                 }
 
                 data = "";
                 for (int i = 0; i < 16; i++)
                     data += _high_low[i].ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, data);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, data);
+                if (result != MODBUSRESULT.OK) return result;
 
                 int[] nameAddress = { Expand_Register1_NAME_address, Expand_Register5_NAME_address, Expand_Register9_NAME_address, Expand_Register13_NAME_address };
-                MODBUSRESULT result = default(MODBUSRESULT);
                 for (int block = 0; block < 4; block++)
                 {
                     data = "";
                     for (int i = 0; i < 4; i++)
                         data += _Expand_Register_NAME_UINT16[block * 4 + i];
                     result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, nameAddress[block], data);
+                    if (result != MODBUSRESULT.OK) return result;
                 }
                 return result;
             }

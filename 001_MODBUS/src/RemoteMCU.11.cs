@@ -63,7 +63,8 @@ namespace MODBUS
                         strVelus += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register49_start_address, strVelus);
+                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register49_start_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
 
@@ -117,7 +118,8 @@ namespace MODBUS
                         strVelus += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register55_start_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register55_start_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 12; i < 16; i++)
@@ -171,7 +173,8 @@ namespace MODBUS
                         strVelus += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register61_start_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register61_start_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 0; i < 16; i++)
@@ -179,7 +182,8 @@ namespace MODBUS
                     Velus = Convert.ToUInt16(_high_low[i]);
                     strVelus += Velus.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_high_low_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_high_low_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 0; i < 4; i++)
@@ -206,7 +210,8 @@ namespace MODBUS
                         strVelus += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_NAME_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 0; i < 4; i++)
@@ -234,7 +239,8 @@ namespace MODBUS
                         strVelus += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register5_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register5_NAME_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 0; i < 4; i++)
@@ -262,7 +268,8 @@ namespace MODBUS
                         strVelus += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register9_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register9_NAME_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 0; i < 4; i++)
@@ -348,7 +355,8 @@ namespace MODBUS
                         strVelus += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register49_start_address, strVelus);
+                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register49_start_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
 
@@ -402,7 +410,8 @@ namespace MODBUS
                         strVelus += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register55_start_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register55_start_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 12; i < 16; i++)
@@ -456,7 +465,8 @@ namespace MODBUS
                         strVelus += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register61_start_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register61_start_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 0; i < 16; i++)
@@ -464,28 +474,32 @@ namespace MODBUS
                     Velus = Convert.ToUInt16(_high_low[i]);
                     strVelus += Velus.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_high_low_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_high_low_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 0; i < 4; i++)
                 {
                     strVelus += _Expand_Register_NAME_UINT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_NAME_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 0; i < 4; i++)
                 {
                     strVelus += _Expand_Register_NAME_UINT16[i + 4];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register5_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register5_NAME_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 0; i < 4; i++)
                 {
                     strVelus += _Expand_Register_NAME_UINT16[i + 8];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register9_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register9_NAME_address, strVelus);
+                if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strVelus = "";
                 for (int i = 0; i < 4; i++)

@@ -49,7 +49,8 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN_current_value) 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, strValue);
+                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
                 int arrayLen;
@@ -71,7 +72,8 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN1_NAME_address) 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_NAME_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
                 for (i = 0; i < 4; i++)  //暫存器起始位址
@@ -92,7 +94,8 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN5_NAME_address) 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN5_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN5_NAME_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN1
                 strValue = "";
@@ -101,7 +104,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[0]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN2
                 strValue = "";
@@ -110,7 +114,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[1]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN3
                 strValue = "";
@@ -119,7 +124,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[2]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN4
                 strValue = "";
@@ -128,7 +134,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[3]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN5
                 strValue = "";
@@ -137,7 +144,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[4]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN6
                 strValue = "";
@@ -146,7 +154,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[5]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN7
                 strValue = "";
@@ -155,7 +164,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[6]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN8
                 strValue = "";
@@ -207,7 +217,8 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN_current_value) 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, strValue);
+                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
                 for (i = 0; i < 4; i++)  //暫存器起始位址
@@ -216,7 +227,8 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN1_NAME_address) 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_NAME_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
                 for (i = 0; i < 4; i++)  //暫存器起始位址
@@ -225,7 +237,8 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN5_NAME_address) 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN5_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN5_NAME_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN1
                 strValue = "";
@@ -234,7 +247,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[0]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN2
                 strValue = "";
@@ -243,7 +257,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[1]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN3
                 strValue = "";
@@ -252,7 +267,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[2]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN4
                 strValue = "";
@@ -261,7 +277,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[3]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN5
                 strValue = "";
@@ -270,7 +287,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[4]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN6
                 strValue = "";
@@ -279,7 +297,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[5]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN7
                 strValue = "";
@@ -288,7 +307,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[6]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN8
                 strValue = "";
@@ -404,7 +424,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[0]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL1_DIN_Union_ALARM_SMS_address, strValue);
+                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL1_DIN_Union_ALARM_SMS_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN2
                 strValue = "";
@@ -413,7 +434,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[1]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL2_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL2_DIN_Union_ALARM_SMS_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN3
                 strValue = "";
@@ -422,7 +444,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[2]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL3_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL3_DIN_Union_ALARM_SMS_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN4
                 strValue = "";
@@ -431,7 +454,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[3]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL4_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL4_DIN_Union_ALARM_SMS_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN5
                 strValue = "";
@@ -440,7 +464,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[4]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL5_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL5_DIN_Union_ALARM_SMS_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN6
                 strValue = "";
@@ -449,7 +474,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[5]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL6_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL6_DIN_Union_ALARM_SMS_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN7
                 strValue = "";
@@ -458,7 +484,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[6]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL7_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL7_DIN_Union_ALARM_SMS_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN8
                 strValue = "";
@@ -467,7 +494,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[7]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL8_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL8_DIN_Union_ALARM_SMS_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN9
                 strValue = "";
@@ -476,7 +504,8 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[8]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL9_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL9_DIN_Union_ALARM_SMS_address, strValue);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN10
                 strValue = "";

@@ -133,7 +133,8 @@ namespace MODBUS
                     temp = Convert.ToUInt16(_AIN_Status[i]);
                     sTemp += temp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, sTemp);
+                MODBUSRESULT nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 //AIN Confirm Alarm&& Two intervals Alarm
                 sTemp = "";
@@ -169,7 +170,8 @@ namespace MODBUS
 
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 //AIN NAME
                 sTemp = "";
@@ -195,7 +197,8 @@ namespace MODBUS
                         sTemp += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_NAME_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_NAME_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
 
 
@@ -222,56 +225,64 @@ namespace MODBUS
                         sTemp += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN5_NAME_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN5_NAME_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[0]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[0]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[1]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[1]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[2]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[2]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[3]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[3]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[4]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[4]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[5]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[5]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[6]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[6]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[7]);
@@ -291,7 +302,8 @@ namespace MODBUS
                     temp = Convert.ToUInt16(_AIN_Status[i]);
                     sTemp += temp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, sTemp);
+                MODBUSRESULT nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 //AIN Confirm Alarm&& Two intervals Alarm
                 sTemp = "";
@@ -327,7 +339,8 @@ namespace MODBUS
 
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 //AIN NAME
                 sTemp = "";
@@ -335,7 +348,8 @@ namespace MODBUS
                 {
                     sTemp += AIN_NAME_UINT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_NAME_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_NAME_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
 
                 sTemp = "";
@@ -343,56 +357,64 @@ namespace MODBUS
                 {
                     sTemp += AIN_NAME_UINT16[i+4];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN5_NAME_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN5_NAME_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[0]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[0]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[1]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[1]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[2]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[2]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[3]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[3]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[4]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[4]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[5]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[5]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[6]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[6]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_AIN_Interval_send_time_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_TransTime[7]);
@@ -494,49 +516,56 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[0]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_AIN_Union_ALARM_SMS_address, sTemp);
+                MODBUSRESULT nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_AIN_Union_ALARM_SMS_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_AlarmSMS[1]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[1]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_AIN_Union_ALARM_SMS_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_AlarmSMS[2]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[2]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_AIN_Union_ALARM_SMS_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_AlarmSMS[3]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[3]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_AIN_Union_ALARM_SMS_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_AlarmSMS[4]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[4]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_AIN_Union_ALARM_SMS_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_AlarmSMS[5]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[5]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_AIN_Union_ALARM_SMS_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_AlarmSMS[6]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[6]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_AIN_Union_ALARM_SMS_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
 
                 sTemp = "";
@@ -544,14 +573,16 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[7]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_AIN_Union_ALARM_SMS_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
                 temp = Convert.ToUInt16(_AlarmSMS[8]);
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[8]);
                 sTemp += temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL9_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL9_AIN_Union_ALARM_SMS_address, sTemp);
+                if (nRet != MODBUSRESULT.OK) return nRet;
 
 
                 sTemp = "";

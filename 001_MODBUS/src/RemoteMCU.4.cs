@@ -337,7 +337,8 @@ namespace MODBUS
                     value = Convert.ToUInt16(_DOUT_Close_Frequency[i]);
                     Sdata += value.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, Sdata);
+                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
                 Sdata = "";
@@ -361,7 +362,8 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
                 Sdata = "";
                 for (int i = 0; i < 2; i++)
@@ -383,7 +385,8 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
                 Sdata = "";
@@ -406,7 +409,8 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
                 Sdata = "";
@@ -429,7 +433,8 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
                 Sdata = "";
@@ -484,7 +489,8 @@ namespace MODBUS
                     value = Convert.ToUInt16(_DOUT_Close_Frequency[i]);
                     Sdata += value.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, Sdata);
+                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
                 Sdata = "";
@@ -492,14 +498,16 @@ namespace MODBUS
                 {
                     Sdata += _DOUT_NAME_UINT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
                 Sdata = "";
                 for (int i = 0; i < 2; i++)
                 {
                     Sdata += _DOUT_CLOSE_DIS_NAME_UINT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
                 Sdata = "";
@@ -507,7 +515,8 @@ namespace MODBUS
                 {
                     Sdata += _DOUT_CLOSE_DIS_NAME_UINT16[i + 2];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
                 Sdata = "";
@@ -515,7 +524,8 @@ namespace MODBUS
                 {
                     Sdata += _DOUT_OPEN_DIS_NAME_UINT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
                 Sdata = "";
@@ -746,7 +756,8 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, Sdata);
+                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
 
@@ -772,7 +783,8 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
                 Sdata = "";
@@ -795,14 +807,16 @@ namespace MODBUS
                 {
                     Sdata += _TEL_Number_UIMT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, Sdata);
+                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
                 Sdata = "";
                 for (int i = 5; i < 10; i++)
                 {
                     Sdata += _TEL_Number_UIMT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, Sdata);
+                if (mr != MODBUSRESULT.OK) return mr;
 
                 Sdata = "";
                 for (int i = 0; i < 10; i++)

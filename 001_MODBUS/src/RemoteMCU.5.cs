@@ -461,7 +461,8 @@ namespace MODBUS
                 byt16temp = Convert.ToUInt16(_Equipment_ID); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_Cloth_removal); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_Cloth_DISARM_TIME); Data = Data + byt16temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Basic_Settings_address, Data);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Basic_Settings_address, Data);
+                if (result != MODBUSRESULT.OK) return result;
 
                 Data = "";
                 int charLen = 0;
@@ -482,7 +483,8 @@ namespace MODBUS
                 {
                     Data += "00";
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Equipment_DES_address, Data);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Equipment_DES_address, Data);
+                if (result != MODBUSRESULT.OK) return result;
 
 
                 Data = "";
@@ -526,9 +528,11 @@ namespace MODBUS
                 byt16temp = Convert.ToUInt16(_Equipment_ID); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_Cloth_removal); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_Cloth_DISARM_TIME); Data = Data + byt16temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Basic_Settings_address, Data);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Basic_Settings_address, Data);
+                if (result != MODBUSRESULT.OK) return result;
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Equipment_DES_address, _Equipment_DES_UINT16);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Equipment_DES_address, _Equipment_DES_UINT16);
+                if (result != MODBUSRESULT.OK) return result;
 
                 Data = "";
                 Data = Data + _HostTEL_Number_UINT16;
@@ -752,8 +756,9 @@ namespace MODBUS
                     byt16temp = Convert.ToUInt16(_Second_Timer_TEL_Second[i]); Data = Data + byt16temp.ToString("X4");
                     byt16temp = Convert.ToUInt16(_Second_Timer_TEL_doing[i]); Data = Data + byt16temp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti,
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti,
                     Second_Timer_TEL1_WEEK_address, Data);
+                if (result != MODBUSRESULT.OK) return result;
 
 
                 Data = "";

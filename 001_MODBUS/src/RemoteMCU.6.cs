@@ -573,7 +573,8 @@ namespace MODBUS
                 tmp = Convert.ToUInt16(_Reboot_Times2);
                 str += tmp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TCP1_IP1_address, str);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TCP1_IP1_address, str);
+                if (result != MODBUSRESULT.OK) return result;
 
 
 
@@ -640,18 +641,21 @@ namespace MODBUS
                 {
                     str += "00";
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, APN_address, str);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, APN_address, str);
+                if (result != MODBUSRESULT.OK) return result;
 
 
                 str = "";
                 tmp = Convert.ToUInt16(_heartbeat);
                 str += tmp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Heartbeat, str);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Heartbeat, str);
+                if (result != MODBUSRESULT.OK) return result;
 
                 str = "";
                 tmp = Convert.ToUInt16(_APN_SET);
                 str += tmp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, APN_set, str);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, APN_set, str);
+                if (result != MODBUSRESULT.OK) return result;
 
 
                 str = "";//域名 

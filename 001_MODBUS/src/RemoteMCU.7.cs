@@ -68,7 +68,8 @@ namespace MODBUS
                     }
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_start_address, strwritevalue);
+                MODBUSRESULT RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_start_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -127,7 +128,8 @@ namespace MODBUS
                     }
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register7_start_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register7_start_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -186,7 +188,8 @@ namespace MODBUS
                     }
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_start_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_start_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -196,7 +199,8 @@ namespace MODBUS
                     strwritevalue += regvalue.ToString("X4");
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -222,7 +226,8 @@ namespace MODBUS
                     }
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -248,7 +253,8 @@ namespace MODBUS
                     }
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -274,7 +280,8 @@ namespace MODBUS
                     }
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -365,7 +372,8 @@ namespace MODBUS
                     }
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_start_address, strwritevalue);
+                MODBUSRESULT RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_start_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -424,7 +432,8 @@ namespace MODBUS
                     }
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register7_start_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register7_start_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -483,7 +492,8 @@ namespace MODBUS
                     }
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_start_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_start_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -493,7 +503,8 @@ namespace MODBUS
                     strwritevalue += regvalue.ToString("X4");
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -502,7 +513,8 @@ namespace MODBUS
                     strwritevalue += _Expand_Register_NAME_UINT16[i];
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -511,7 +523,8 @@ namespace MODBUS
                     strwritevalue += _Expand_Register_NAME_UINT16[i + 4];
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 
@@ -520,7 +533,8 @@ namespace MODBUS
                     strwritevalue += _Expand_Register_NAME_UINT16[i + 8];
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, strwritevalue);
+                if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
 

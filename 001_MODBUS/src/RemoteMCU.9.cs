@@ -62,11 +62,12 @@ namespace MODBUS
                         TxData += "00";
                     }
                 } // for
-                objMB.WriteMultiRegister(
+                MODBUSRESULT nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register17_start_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
 
@@ -119,11 +120,12 @@ namespace MODBUS
                         TxData += "00";
                     }
                 } // for
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register23_start_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
 
@@ -176,11 +178,12 @@ namespace MODBUS
                         TxData += "00";
                     }
                 } // for
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register29_start_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
 
@@ -189,11 +192,12 @@ namespace MODBUS
                     tmp = Convert.ToUInt16(_high_low[i]);
                     TxData += tmp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register1_high_low_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
                 for (int i = 0; i < 4; i++)
@@ -218,11 +222,12 @@ namespace MODBUS
                         TxData += "00";
                     }
                 }
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register1_NAME_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
                 for (int i = 0; i < 4; i++)
@@ -247,11 +252,12 @@ namespace MODBUS
                         TxData += "00";
                     }
                 }
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register5_NAME_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
                 for (int i = 0; i < 4; i++)
@@ -276,11 +282,12 @@ namespace MODBUS
                         TxData += "00";
                     }
                 }
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register9_NAME_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
                 for (int i = 0; i < 4; i++)
@@ -366,11 +373,12 @@ namespace MODBUS
                         TxData += "00";
                     }
                 } // for
-                objMB.WriteMultiRegister(
+                MODBUSRESULT nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register17_start_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
 
@@ -423,11 +431,12 @@ namespace MODBUS
                         TxData += "00";
                     }
                 } // for
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register23_start_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
 
@@ -480,11 +489,12 @@ namespace MODBUS
                         TxData += "00";
                     }
                 } // for
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register29_start_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
 
@@ -493,44 +503,48 @@ namespace MODBUS
                     tmp = Convert.ToUInt16(_high_low[i]);
                     TxData += tmp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register1_high_low_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
                 for (int i = 0; i < 4; i++)
                 {
                     TxData += _Expand_Register_NAME_UINT16[i];
                 }
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register1_NAME_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
                 for (int i = 0; i < 4; i++)
                 {
                     TxData += _Expand_Register_NAME_UINT16[i + 4];
                 }
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register5_NAME_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
                 for (int i = 0; i < 4; i++)
                 {
                     TxData += _Expand_Register_NAME_UINT16[i + 8];
                 }
-                objMB.WriteMultiRegister(
+                nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
                     (int)Modbus.Function.WRITE_MUL_REG,
                     Expand_Register9_NAME_address,
                     TxData);
+                if (nResult != MODBUSRESULT.OK) return nResult;
 
                 TxData = "";
                 for (int i = 0; i < 4; i++)

@@ -707,6 +707,7 @@ namespace WfpRTU
 
         private void addbtn1_Click(object sender, EventArgs e)
         {
+            if (listView1.Items.Count >= 40) return;    // the device holds 40 associations
             ListViewItem listItem = new ListViewItem(comboBox1.Text);
             listItem.SubItems.Add(comboBox2.Text);
             listView1.Items.Add(listItem);

@@ -146,6 +146,8 @@ namespace WfpRTU
                 objMCU.NETCONFIG.TCP1_IP[2] = Convert.ToUInt16(ips[2]);
                 objMCU.NETCONFIG.TCP1_IP[3] = Convert.ToUInt16(ips[3]);
             }
+            else
+                throw new FormatException();
 
             string[] ips1 = IPNetCenter.Text.Split('.');
             if (ips1.Length == 4)
@@ -155,6 +157,8 @@ namespace WfpRTU
                 objMCU.NETCONFIG.TCP2_IP[2] = Convert.ToUInt16(ips1[2]);
                 objMCU.NETCONFIG.TCP2_IP[3] = Convert.ToUInt16(ips1[3]);
             }
+            else
+                throw new FormatException();
 
             switch (frmLogin.name)
             {

@@ -756,6 +756,7 @@ namespace WfpRTU
             }
             catch
             {
+                MessageBox.Show(this, "Save failed...\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
         }
@@ -793,6 +794,7 @@ namespace WfpRTU
             }
             catch
             {
+                MessageBox.Show(this, "Read failed...\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
