@@ -666,7 +666,7 @@ namespace MODBUS
         public class RegSEC_TIMER   // Second Timer
         {
             private const int Second_Timer_TEL1_WEEK_address = 0x1d8;
-            private const int Second_Timer_TEL1_WEEK_flay = 0x1D7;
+            private const int Second_Timer_TEL1_WEEK_flag = 0x1D7;
             private UInt16[] _Second_Timer_TEL_WEEK, _Second_Timer_TEL_HOUR_Minute, _Second_Timer_TEL_doing,_Second_Timer_TEL_Second;
 
             #region Properties
@@ -764,7 +764,7 @@ namespace MODBUS
                 Data = "";
                 Data = "0001";
                 return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti,
-                    Second_Timer_TEL1_WEEK_flay, Data);
+                    Second_Timer_TEL1_WEEK_flag, Data);
 
             }
         }

@@ -48,8 +48,8 @@ namespace MODBUS
                     strValue += value.ToString("X4");
                 }
 
-                //--Write Data      (DIN_current_value) 
-                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, strValue);
+                //--Write Data      (DIN1_Status_address) 
+                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_Status_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
@@ -72,7 +72,7 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN1_NAME_address) 
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_NAME_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
@@ -94,7 +94,7 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN5_NAME_address) 
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN5_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN5_NAME_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN1
@@ -104,7 +104,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[0]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN2
@@ -114,7 +114,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[1]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN3
@@ -124,7 +124,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[2]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN4
@@ -134,7 +134,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[3]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN5
@@ -144,7 +144,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[4]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN6
@@ -154,7 +154,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[5]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN7
@@ -164,7 +164,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[6]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN8
@@ -174,7 +174,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[7]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL8_DIN_Interval_send_time_address, strValue);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_DIN_Interval_send_time_address, strValue);
             }
 
 
@@ -216,8 +216,8 @@ namespace MODBUS
                     strValue += value.ToString("X4");
                 }
 
-                //--Write Data      (DIN_current_value) 
-                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, strValue);
+                //--Write Data      (DIN1_Status_address) 
+                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_Status_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
@@ -227,7 +227,7 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN1_NAME_address) 
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_NAME_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
@@ -237,7 +237,7 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN5_NAME_address) 
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN5_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN5_NAME_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN1
@@ -247,7 +247,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[0]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN2
@@ -257,7 +257,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[1]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN3
@@ -267,7 +267,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[2]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN4
@@ -277,7 +277,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[3]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN5
@@ -287,7 +287,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[4]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN6
@@ -297,7 +297,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[5]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN7
@@ -307,7 +307,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[6]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN8
@@ -317,7 +317,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[7]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL8_DIN_Interval_send_time_address, strValue);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_DIN_Interval_send_time_address, strValue);
             }
         }
 

@@ -9,35 +9,35 @@ namespace MODBUS
         {
             public MODBUSRESULT Write()
             {
-                String strVelus = "";
-                UInt16 Velus;
+                String strValue = "";
+                UInt16 value;
 
                 for (int i = 0; i < 6; i++)
                 {
-                    Velus = Convert.ToUInt16(_Expand_Register[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Status[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_ID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_IOID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_TYPE[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Function_code[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
-                    strVelus += Velus.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Status[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_ID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_IOID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_TYPE[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Function_code[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
+                    strValue += value.ToString("X4");
 
                     Byte[] Tmp;
                     int Len = 0;
@@ -52,48 +52,48 @@ namespace MODBUS
                         }
                         for (int j = 0; j < Len; j++)
                         {
-                            strVelus += Tmp[j].ToString("X2");
+                            strValue += Tmp[j].ToString("X2");
                         }
 
                     }
                     for (int j = Len; j < 8; j++)
                     {
-                        strVelus += "00";
+                        strValue += "00";
                         j++;
-                        strVelus += "00";
+                        strValue += "00";
                     }
                 }
-                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register49_start_address, strVelus);
+                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register49_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
 
                 for (int i = 6; i < 12; i++)
                 {
-                    Velus = Convert.ToUInt16(_Expand_Register[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Status[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_ID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_IOID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_TYPE[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Function_code[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
-                    strVelus += Velus.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Status[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_ID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_IOID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_TYPE[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Function_code[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
+                    strValue += value.ToString("X4");
                     int Len = 0;
 
                     Byte[] Tmp;
@@ -107,47 +107,47 @@ namespace MODBUS
                         }
                         for (int j = 0; j < Len; j++)
                         {
-                            strVelus += Tmp[j].ToString("X2");
+                            strValue += Tmp[j].ToString("X2");
                         }
 
                     }
                     for (int j = Len; j < 8; j++)
                     {
-                        strVelus += "00";
+                        strValue += "00";
                         j++;
-                        strVelus += "00";
+                        strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register55_start_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register55_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 12; i < 16; i++)
                 {
-                    Velus = Convert.ToUInt16(_Expand_Register[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Status[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_ID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_IOID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_TYPE[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Function_code[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
-                    strVelus += Velus.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Status[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_ID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_IOID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_TYPE[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Function_code[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
+                    strValue += value.ToString("X4");
                     int Len = 0;
 
                     Byte[] Tmp;
@@ -161,31 +161,31 @@ namespace MODBUS
                         }
                         for (int j = 0; j < Len; j++)
                         {
-                            strVelus += Tmp[j].ToString("X2");
+                            strValue += Tmp[j].ToString("X2");
                         }
 
                     }
 
                     for (int j = Len; j < 8; j++)
                     {
-                        strVelus += "00";
+                        strValue += "00";
                         j++;
-                        strVelus += "00";
+                        strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register61_start_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register61_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 0; i < 16; i++)
                 {
-                    Velus = Convert.ToUInt16(_high_low[i]);
-                    strVelus += Velus.ToString("X4");
+                    value = Convert.ToUInt16(_high_low[i]);
+                    strValue += value.ToString("X4");
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_high_low_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_high_low_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 0; i < 4; i++)
                 {
                     int Len = 0;
@@ -201,19 +201,19 @@ namespace MODBUS
                         }
                         for (int j = 0; j < Len; j++)
                         {
-                            strVelus += Tmp[j].ToString("X2");
+                            strValue += Tmp[j].ToString("X2");
                         }
 
                     }
                     for (int j = Len; j < 40; j++)
                     {
-                        strVelus += "00";
+                        strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 0; i < 4; i++)
                 {
                     int Len = 0;
@@ -229,20 +229,20 @@ namespace MODBUS
                         }
                         for (int j = 0; j < Len; j++)
                         {
-                            strVelus += Tmp[j].ToString("X2");
+                            strValue += Tmp[j].ToString("X2");
                         }
 
                     }
 
                     for (int j = Len; j < 40; j++)
                     {
-                        strVelus += "00";
+                        strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register5_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register5_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 0; i < 4; i++)
                 {
                     int Len = 0;
@@ -258,20 +258,20 @@ namespace MODBUS
                         }
                         for (int j = 0; j < Len; j++)
                         {
-                            strVelus += Tmp[j].ToString("X2");
+                            strValue += Tmp[j].ToString("X2");
                         }
 
                     }
 
                     for (int j = Len; j < 40; j++)
                     {
-                        strVelus += "00";
+                        strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register9_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register9_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 0; i < 4; i++)
                 {
                     int Len = 0;
@@ -287,49 +287,49 @@ namespace MODBUS
                         }
                         for (int j = 0; j < Len; j++)
                         {
-                            strVelus += Tmp[j].ToString("X2");
+                            strValue += Tmp[j].ToString("X2");
                         }
 
                     }
                     for (int j = Len; j < 40; j++)
                     {
-                        strVelus += "00";
+                        strValue += "00";
                     }
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register13_NAME_address, strVelus);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register13_NAME_address, strValue);
             }
 
             public MODBUSRESULT Import_Write()
             {
-                String strVelus = "";
-                UInt16 Velus;
+                String strValue = "";
+                UInt16 value;
 
                 for (int i = 0; i < 6; i++)
                 {
-                    Velus = Convert.ToUInt16(_Expand_Register[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Status[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_ID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_IOID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_TYPE[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Function_code[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
-                    strVelus += Velus.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Status[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_ID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_IOID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_TYPE[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Function_code[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
+                    strValue += value.ToString("X4");
 
                     Byte[] Tmp;
                     int Len = 0;
@@ -344,48 +344,48 @@ namespace MODBUS
                         }
                         for (int j = 0; j < Len; j++)
                         {
-                            strVelus += Tmp[j].ToString("X2");
+                            strValue += Tmp[j].ToString("X2");
                         }
 
                     }
                     for (int j = Len; j < 8; j++)
                     {
-                        strVelus += "00";
+                        strValue += "00";
                         j++;
-                        strVelus += "00";
+                        strValue += "00";
                     }
                 }
-                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register49_start_address, strVelus);
+                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register49_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
 
                 for (int i = 6; i < 12; i++)
                 {
-                    Velus = Convert.ToUInt16(_Expand_Register[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Status[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_ID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_IOID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_TYPE[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Function_code[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
-                    strVelus += Velus.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Status[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_ID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_IOID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_TYPE[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Function_code[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
+                    strValue += value.ToString("X4");
                     int Len = 0;
 
                     Byte[] Tmp;
@@ -399,47 +399,47 @@ namespace MODBUS
                         }
                         for (int j = 0; j < Len; j++)
                         {
-                            strVelus += Tmp[j].ToString("X2");
+                            strValue += Tmp[j].ToString("X2");
                         }
 
                     }
                     for (int j = Len; j < 8; j++)
                     {
-                        strVelus += "00";
+                        strValue += "00";
                         j++;
-                        strVelus += "00";
+                        strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register55_start_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register55_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 12; i < 16; i++)
                 {
-                    Velus = Convert.ToUInt16(_Expand_Register[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Status[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_ID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_IOID[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_TYPE[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Function_code[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
-                    strVelus += Velus.ToString("X4");
-                    Velus = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
-                    strVelus += Velus.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Status[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_ID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_IOID[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_TYPE[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Confirm_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Interval_time[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Function_code[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_High_limitL[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitH[i]);
+                    strValue += value.ToString("X4");
+                    value = Convert.ToUInt16(_Expand_Register_Low_limitL[i]);
+                    strValue += value.ToString("X4");
                     int Len = 0;
 
                     Byte[] Tmp;
@@ -453,60 +453,60 @@ namespace MODBUS
                         }
                         for (int j = 0; j < Len; j++)
                         {
-                            strVelus += Tmp[j].ToString("X2");
+                            strValue += Tmp[j].ToString("X2");
                         }
 
                     }
 
                     for (int j = Len; j < 8; j++)
                     {
-                        strVelus += "00";
+                        strValue += "00";
                         j++;
-                        strVelus += "00";
+                        strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register61_start_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register61_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 0; i < 16; i++)
                 {
-                    Velus = Convert.ToUInt16(_high_low[i]);
-                    strVelus += Velus.ToString("X4");
+                    value = Convert.ToUInt16(_high_low[i]);
+                    strValue += value.ToString("X4");
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_high_low_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_high_low_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 0; i < 4; i++)
                 {
-                    strVelus += _Expand_Register_NAME_UINT16[i];
+                    strValue += _Expand_Register_NAME_UINT16[i];
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 0; i < 4; i++)
                 {
-                    strVelus += _Expand_Register_NAME_UINT16[i + 4];
+                    strValue += _Expand_Register_NAME_UINT16[i + 4];
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register5_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register5_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 0; i < 4; i++)
                 {
-                    strVelus += _Expand_Register_NAME_UINT16[i + 8];
+                    strValue += _Expand_Register_NAME_UINT16[i + 8];
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register9_NAME_address, strVelus);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register9_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
-                strVelus = "";
+                strValue = "";
                 for (int i = 0; i < 4; i++)
                 {
-                    strVelus += _Expand_Register_NAME_UINT16[i + 12];
+                    strValue += _Expand_Register_NAME_UINT16[i + 12];
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register13_NAME_address, strVelus);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register13_NAME_address, strValue);
             }
         }
 
@@ -569,7 +569,7 @@ namespace MODBUS
             }
             public MODBUSRESULT Write()
             {
-                String strVelus = "";
+                String strValue = "";
                 Byte[] Tmp;
                 int Len = 0;
 
@@ -583,18 +583,18 @@ namespace MODBUS
                     }
                     for (int j = 0; j < Len; j++)
                     {
-                        strVelus += Tmp[j].ToString("X2");
+                        strValue += Tmp[j].ToString("X2");
                     }
 
                 }
 
                 for (int j = Len; j < 64; j++)
                 {
-                    strVelus += "00";
+                    strValue += "00";
                 }
 
 
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, _AddrSMS, strVelus);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, _AddrSMS, strValue);
 
             }
         }
@@ -740,10 +740,10 @@ namespace MODBUS
             }
             public MODBUSRESULT WriteInquiry()
             {
-                String strVelus = "";
-                strVelus = _History_Inquiry.ToString("X8");
+                String strValue = "";
+                strValue = _History_Inquiry.ToString("X8");
                 return objMB.WriteMultiRegister(Addr.ToString("X2"),
-                                          0x10, History_InquiryH_address, strVelus);
+                                          0x10, History_InquiryH_address, strValue);
             }
         }
 

@@ -475,10 +475,10 @@ namespace MODBUS
                     {
                         for (int i = 0; i < 8; i++)
                         {
-                            _DIN_Status[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i, 1), DIN_current_value);
-                            _DIN_Confirm_Alarm_Time[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + 8, 1), DIN_current_value);
-                            _DIN_Two_intervals_Alarm_Time[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + DIN_current_value, 1), DIN_current_value);
-                            _DIN_Counter[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + 24, 1), DIN_current_value);
+                            _DIN_Status[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i, 1), 16);
+                            _DIN_Confirm_Alarm_Time[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + 8, 1), 16);
+                            _DIN_Two_intervals_Alarm_Time[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + 16, 1), 16);
+                            _DIN_Counter[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + 24, 1), 16);
 
                         }
 
@@ -505,7 +505,7 @@ namespace MODBUS
                             string temp = "";
                             for (int j = 0; j < 20; j++)
                             {
-                                temp += (char)System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 20 + j, 1), DIN_current_value);
+                                temp += (char)System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 20 + j, 1), 16);
                             }
                             _DIN_NAME[i] = temp;
                                 
@@ -534,7 +534,7 @@ namespace MODBUS
                             string temp = "";
                             for (int j = 0; j < 20; j++)
                             {
-                                temp += (char)System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 20 + j, 1), DIN_current_value);
+                                temp += (char)System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 20 + j, 1), 16);
                             }
                             _DIN_NAME[i + 4] = temp;
                         }
@@ -562,7 +562,7 @@ namespace MODBUS
                         for (int i = 0; i < 8; i++)
                         {
 
-                            _DIN_current[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i, 1), DIN_current_value);
+                            _DIN_current[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i, 1), 16);
 
                         }
 
@@ -588,13 +588,13 @@ namespace MODBUS
                     {
                         for (int i = 0; i < 8; i++)
                         {
-                            _TransTime[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 4, 1), DIN_current_value);
+                            _TransTime[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 4, 1), 16);
                             
                         }
 
                         for (int i = 0; i < 8; i++)
                         {
-                            _Trans_Times[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 4 + 1, 1), DIN_current_value);
+                            _Trans_Times[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 4 + 1, 1), 16);
                         }
                         return MODBUSRESULT.OK;
                         }
@@ -625,10 +625,10 @@ namespace MODBUS
                     {
                         for (int i = 0; i < 8; i++)
                         {
-                            _DIN_Status[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i, 1), DIN_current_value);
-                            _DIN_Confirm_Alarm_Time[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + 8, 1), DIN_current_value);
-                            _DIN_Two_intervals_Alarm_Time[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + DIN_current_value, 1), DIN_current_value);
-                            _DIN_Counter[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + 24, 1), DIN_current_value);
+                            _DIN_Status[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i, 1), 16);
+                            _DIN_Confirm_Alarm_Time[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + 8, 1), 16);
+                            _DIN_Two_intervals_Alarm_Time[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + 16, 1), 16);
+                            _DIN_Counter[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i + 24, 1), 16);
 
                         }
 
@@ -655,7 +655,7 @@ namespace MODBUS
                             string temp = "";
                             for (int j = 0; j < 20; j++)
                             {
-                                temp += System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 20 + j, 1), DIN_current_value).ToString("X4");
+                                temp += System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 20 + j, 1), 16).ToString("X4");
                             }
                             _DIN_NAME_UIMT16[i] = temp;
 
@@ -684,7 +684,7 @@ namespace MODBUS
                             string temp = "";
                             for (int j = 0; j < 20; j++)
                             {
-                                temp += System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 20 + j, 1), DIN_current_value).ToString("X4");
+                                temp += System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 20 + j, 1), 16).ToString("X4");
                             }
                             _DIN_NAME_UIMT16[i + 4] = temp;
                         }
@@ -712,7 +712,7 @@ namespace MODBUS
                         for (int i = 0; i < 8; i++)
                         {
 
-                            _DIN_current[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i, 1), DIN_current_value);
+                            _DIN_current[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i, 1), 16);
 
                         }
 
@@ -738,13 +738,13 @@ namespace MODBUS
                     {
                         for (int i = 0; i < 8; i++)
                         {
-                            _TransTime[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 4, 1), DIN_current_value);
+                            _TransTime[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 4, 1), 16);
 
                         }
 
                         for (int i = 0; i < 8; i++)
                         {
-                            _Trans_Times[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 4 + 1, 1), DIN_current_value);
+                            _Trans_Times[i] = System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 4 + 1, 1), 16);
                         }
                         return MODBUSRESULT.OK;
                     }
