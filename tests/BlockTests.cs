@@ -207,13 +207,13 @@ namespace Tests
         public void DeviceConfig()
         {
             var mcu = _dev.Connect();
-            mcu.DEVICE_COF.Reporting_DIN_ettings = 0x81;
+            mcu.DEVICE_COF.Reporting_DIN_Settings = 0x81;
             mcu.DEVICE_COF.Cloth_removal = 9;
             mcu.DEVICE_COF.Equipment_DES = "Station 12";
             mcu.DEVICE_COF.HostTEL_Number = "+4412345";
             Assert.Equal(MODBUSRESULT.OK, mcu.DEVICE_COF.Write());
             var back = Back(m => m.DEVICE_COF.Read());
-            Assert.Equal(0x81, back.DEVICE_COF.Reporting_DIN_ettings);
+            Assert.Equal(0x81, back.DEVICE_COF.Reporting_DIN_Settings);
             Assert.Equal(9, back.DEVICE_COF.Cloth_removal);
             Assert.Equal("Station 12", back.DEVICE_COF.Equipment_DES.TrimEnd('\0'));
             Assert.Equal("+4412345", back.DEVICE_COF.HostTEL_Number.TrimEnd('\0'));

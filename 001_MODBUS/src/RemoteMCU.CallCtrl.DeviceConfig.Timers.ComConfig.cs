@@ -167,7 +167,7 @@ namespace MODBUS
             private const int Host_Number = 1010;
             private string _HostTEL_Number;
             private string _HostTEL_Number_UINT16;
-            private UInt16 _Basic_Settings, _Reporting_Sremoval_ettings, _Reporting_DIN_ettings, _Reporting_AIN_ettings, _Reporting_DOUT_ettings
+            private UInt16 _Basic_Settings, _Reporting_removal_Settings, _Reporting_DIN_Settings, _Reporting_AIN_Settings, _Reporting_DOUT_Settings
                 , _ALM_SMS_removal_Settings, _ALM_SMS_DIN_Settings, _ALM_SMS_AIN_Settings, _ALM_SMS_DOUT_Settings, _Equipment_ID, _Cloth_removal, _Cloth_DISARM_TIME;
             private string _Equipment_DES;
             private string _Equipment_DES_UINT16;
@@ -192,28 +192,28 @@ namespace MODBUS
                 set { _Basic_Settings = value; }
             }
 
-            public UInt16 Reporting_Sremoval_ettings
+            public UInt16 Reporting_removal_Settings
             {
-                get { return _Reporting_Sremoval_ettings; }
-                set { _Reporting_Sremoval_ettings = value; }
+                get { return _Reporting_removal_Settings; }
+                set { _Reporting_removal_Settings = value; }
             }
 
-            public UInt16 Reporting_DIN_ettings
+            public UInt16 Reporting_DIN_Settings
             {
-                get { return _Reporting_DIN_ettings; }
-                set { _Reporting_DIN_ettings = value; }
+                get { return _Reporting_DIN_Settings; }
+                set { _Reporting_DIN_Settings = value; }
             }
 
-            public UInt16 Reporting_AIN_ettings
+            public UInt16 Reporting_AIN_Settings
             {
-                get { return _Reporting_AIN_ettings; }
-                set { _Reporting_AIN_ettings = value; }
+                get { return _Reporting_AIN_Settings; }
+                set { _Reporting_AIN_Settings = value; }
             }
 
-            public UInt16 Reporting_DOUT_ettings
+            public UInt16 Reporting_DOUT_Settings
             {
-                get { return _Reporting_DOUT_ettings; }
-                set { _Reporting_DOUT_ettings = value; }
+                get { return _Reporting_DOUT_Settings; }
+                set { _Reporting_DOUT_Settings = value; }
             }
 
             public UInt16 ALM_SMS_removal_Settings
@@ -280,10 +280,10 @@ namespace MODBUS
                 objMB = mb;
                 Addr = _Addr;
                 _Basic_Settings = 0;
-                _Reporting_Sremoval_ettings = 0;
-                _Reporting_DIN_ettings = 0;
-                _Reporting_AIN_ettings = 0;
-                _Reporting_DOUT_ettings = 0;
+                _Reporting_removal_Settings = 0;
+                _Reporting_DIN_Settings = 0;
+                _Reporting_AIN_Settings = 0;
+                _Reporting_DOUT_Settings = 0;
                 _ALM_SMS_removal_Settings = 0;
                 _ALM_SMS_DIN_Settings = 0;
                 _ALM_SMS_AIN_Settings = 0;
@@ -311,10 +311,10 @@ namespace MODBUS
                     try
                     {
                         _Basic_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 0 , 1), 16);
-                        _Reporting_Sremoval_ettings = Convert.ToUInt16(Modbus.GetRegValue(Data, 1 , 1), 16);
-                        _Reporting_DIN_ettings = Convert.ToUInt16(Modbus.GetRegValue(Data, 2, 1), 16);
-                        _Reporting_AIN_ettings = Convert.ToUInt16(Modbus.GetRegValue(Data, 3 , 1), 16);
-                        _Reporting_DOUT_ettings = Convert.ToUInt16(Modbus.GetRegValue(Data, 4 , 1), 16);
+                        _Reporting_removal_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 1 , 1), 16);
+                        _Reporting_DIN_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 2, 1), 16);
+                        _Reporting_AIN_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 3 , 1), 16);
+                        _Reporting_DOUT_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 4 , 1), 16);
                         _ALM_SMS_removal_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 5 , 1), 16);
                         _ALM_SMS_DIN_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 6 , 1), 16);
                         _ALM_SMS_AIN_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 7 , 1), 16);
@@ -385,10 +385,10 @@ namespace MODBUS
                     try
                     {
                         _Basic_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 0, 1), 16);
-                        _Reporting_Sremoval_ettings = Convert.ToUInt16(Modbus.GetRegValue(Data, 1, 1), 16);
-                        _Reporting_DIN_ettings = Convert.ToUInt16(Modbus.GetRegValue(Data, 2, 1), 16);
-                        _Reporting_AIN_ettings = Convert.ToUInt16(Modbus.GetRegValue(Data, 3, 1), 16);
-                        _Reporting_DOUT_ettings = Convert.ToUInt16(Modbus.GetRegValue(Data, 4, 1), 16);
+                        _Reporting_removal_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 1, 1), 16);
+                        _Reporting_DIN_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 2, 1), 16);
+                        _Reporting_AIN_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 3, 1), 16);
+                        _Reporting_DOUT_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 4, 1), 16);
                         _ALM_SMS_removal_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 5, 1), 16);
                         _ALM_SMS_DIN_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 6, 1), 16);
                         _ALM_SMS_AIN_Settings = Convert.ToUInt16(Modbus.GetRegValue(Data, 7, 1), 16);
@@ -450,10 +450,10 @@ namespace MODBUS
                 UInt16 byt16temp;
 
                 byt16temp = Convert.ToUInt16(_Basic_Settings ); Data = Data + byt16temp.ToString("X4");
-                byt16temp = Convert.ToUInt16(_Reporting_Sremoval_ettings); Data = Data + byt16temp.ToString("X4");
-                byt16temp = Convert.ToUInt16(_Reporting_DIN_ettings); Data = Data + byt16temp.ToString("X4");
-                byt16temp = Convert.ToUInt16(_Reporting_AIN_ettings); Data = Data + byt16temp.ToString("X4");
-                byt16temp = Convert.ToUInt16(_Reporting_DOUT_ettings); Data = Data + byt16temp.ToString("X4");
+                byt16temp = Convert.ToUInt16(_Reporting_removal_Settings); Data = Data + byt16temp.ToString("X4");
+                byt16temp = Convert.ToUInt16(_Reporting_DIN_Settings); Data = Data + byt16temp.ToString("X4");
+                byt16temp = Convert.ToUInt16(_Reporting_AIN_Settings); Data = Data + byt16temp.ToString("X4");
+                byt16temp = Convert.ToUInt16(_Reporting_DOUT_Settings); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_ALM_SMS_removal_Settings); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_ALM_SMS_DIN_Settings); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_ALM_SMS_AIN_Settings); Data = Data + byt16temp.ToString("X4");
@@ -517,10 +517,10 @@ namespace MODBUS
                 UInt16 byt16temp;
 
                 byt16temp = Convert.ToUInt16(_Basic_Settings); Data = Data + byt16temp.ToString("X4");
-                byt16temp = Convert.ToUInt16(_Reporting_Sremoval_ettings); Data = Data + byt16temp.ToString("X4");
-                byt16temp = Convert.ToUInt16(_Reporting_DIN_ettings); Data = Data + byt16temp.ToString("X4");
-                byt16temp = Convert.ToUInt16(_Reporting_AIN_ettings); Data = Data + byt16temp.ToString("X4");
-                byt16temp = Convert.ToUInt16(_Reporting_DOUT_ettings); Data = Data + byt16temp.ToString("X4");
+                byt16temp = Convert.ToUInt16(_Reporting_removal_Settings); Data = Data + byt16temp.ToString("X4");
+                byt16temp = Convert.ToUInt16(_Reporting_DIN_Settings); Data = Data + byt16temp.ToString("X4");
+                byt16temp = Convert.ToUInt16(_Reporting_AIN_Settings); Data = Data + byt16temp.ToString("X4");
+                byt16temp = Convert.ToUInt16(_Reporting_DOUT_Settings); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_ALM_SMS_removal_Settings); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_ALM_SMS_DIN_Settings); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_ALM_SMS_AIN_Settings); Data = Data + byt16temp.ToString("X4");

@@ -67,7 +67,7 @@ namespace MODBUS
                         for (int k = 0; k < arrayLen; k++)
                             strValue += tmp_DIN_NAME[k].ToString("X2");
                     }
-                    for (int k = (int)arrayLen; k < 40; k++)
+                    for (int k = arrayLen; k < 40; k++)
                         strValue += 0x00.ToString("X2");
                 }
 
@@ -89,7 +89,7 @@ namespace MODBUS
                         for (int k = 0; k < arrayLen; k++)
                             strValue += tmp_DIN_NAME[k].ToString("X2");
                     }
-                    for (int k = (int)arrayLen; k < 40; k++)
+                    for (int k = arrayLen; k < 40; k++)
                         strValue += 0x00.ToString("X2");
                 }
 
@@ -223,7 +223,7 @@ namespace MODBUS
                 strValue = "";
                 for (i = 0; i < 4; i++)  //暫存器起始位址
                 {
-                    strValue += _DIN_NAME_UIMT16[i];
+                    strValue += _DIN_NAME_UINT16[i];
                 }
 
                 //--Write Data      (DIN1_NAME_address) 
@@ -233,7 +233,7 @@ namespace MODBUS
                 strValue = "";
                 for (i = 0; i < 4; i++)  //暫存器起始位址
                 {
-                    strValue += _DIN_NAME_UIMT16[i + 4];
+                    strValue += _DIN_NAME_UINT16[i + 4];
                 }
 
                 //--Write Data      (DIN5_NAME_address) 

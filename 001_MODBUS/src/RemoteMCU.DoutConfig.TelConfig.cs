@@ -549,7 +549,7 @@ namespace MODBUS
 
             private string[] _TEL_Number;
             private ushort[] _TEL_Number_Settings;
-            private string[] _TEL_Number_UIMT16;
+            private string[] _TEL_Number_UINT16;
             #endregion "ENDOF______TELNO_==========================================================="
 
 
@@ -563,10 +563,10 @@ namespace MODBUS
                 get { return _TEL_Number_Settings; }
                 set { _TEL_Number_Settings = value; }
             }
-            public string[] TEL_Number_UIMT16
+            public string[] TEL_Number_UINT16
             {
-                get { return _TEL_Number_UIMT16; }
-                set { _TEL_Number_UIMT16 = value; }
+                get { return _TEL_Number_UINT16; }
+                set { _TEL_Number_UINT16 = value; }
             }
 
 
@@ -578,7 +578,7 @@ namespace MODBUS
                 Addr = _Addr;
                 _TEL_Number = new string[10];
                 _TEL_Number_Settings = new ushort[10];
-                _TEL_Number_UIMT16 = new string[10];
+                _TEL_Number_UINT16 = new string[10];
             }
 
             public MODBUSRESULT Read()
@@ -674,7 +674,7 @@ namespace MODBUS
                             {
                                 text += (Convert.ToUInt16(Modbus.GetRegValue(Sdata, (i * 21) + j, 1), 16)).ToString("X4");
                             }
-                            _TEL_Number_UIMT16[i] = text;
+                            _TEL_Number_UINT16[i] = text;
                         }
                     }
                     catch
@@ -699,7 +699,7 @@ namespace MODBUS
                             {
                                 text += (Convert.ToUInt16(Modbus.GetRegValue(Sdata, (i * 21) + j, 1), 16)).ToString("X4");
                             }
-                            _TEL_Number_UIMT16[i + 5] = text;
+                            _TEL_Number_UINT16[i + 5] = text;
                         }
                         for (int i = 0; i < 10; i++)
                         {
@@ -805,7 +805,7 @@ namespace MODBUS
                 string Sdata = "";
                 for (int i = 0; i < 5; i++)
                 {
-                    Sdata += _TEL_Number_UIMT16[i];
+                    Sdata += _TEL_Number_UINT16[i];
                 }
                 MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
@@ -813,7 +813,7 @@ namespace MODBUS
                 Sdata = "";
                 for (int i = 5; i < 10; i++)
                 {
-                    Sdata += _TEL_Number_UIMT16[i];
+                    Sdata += _TEL_Number_UINT16[i];
                 }
                 mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;

@@ -389,7 +389,7 @@ namespace MODBUS
             private ushort[] _DIN_Two_intervals_Alarm_Time;
             private ushort[] _DIN_Counter;
             private string[] _DIN_NAME;
-            private string[] _DIN_NAME_UIMT16;
+            private string[] _DIN_NAME_UINT16;
 
 
 
@@ -441,10 +441,10 @@ namespace MODBUS
                 set { _DIN_NAME = value; }
             }
 
-            public string[] DIN_NAME_UIMT16
+            public string[] DIN_NAME_UINT16
             {
-                get { return _DIN_NAME_UIMT16; }
-                set { _DIN_NAME_UIMT16 = value; }
+                get { return _DIN_NAME_UINT16; }
+                set { _DIN_NAME_UINT16 = value; }
             }
 
           
@@ -460,7 +460,7 @@ namespace MODBUS
                 _TransTime = new ushort[8];
                 _Trans_Times = new ushort[8];
                 _DIN_current = new ushort[8];
-                _DIN_NAME_UIMT16 = new string[8];
+                _DIN_NAME_UINT16 = new string[8];
             }
 
             public MODBUSRESULT Read()
@@ -657,7 +657,7 @@ namespace MODBUS
                             {
                                 temp += System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 20 + j, 1), 16).ToString("X4");
                             }
-                            _DIN_NAME_UIMT16[i] = temp;
+                            _DIN_NAME_UINT16[i] = temp;
 
                         }
 
@@ -686,7 +686,7 @@ namespace MODBUS
                             {
                                 temp += System.Convert.ToUInt16(Modbus.GetRegValue(data, i * 20 + j, 1), 16).ToString("X4");
                             }
-                            _DIN_NAME_UIMT16[i + 4] = temp;
+                            _DIN_NAME_UINT16[i + 4] = temp;
                         }
 
                     }

@@ -162,106 +162,106 @@ namespace WfpRTU
                 AddInformation2.Checked = false;		
 
 
-            if ((_objMCU.DEVICE_COF.Reporting_Sremoval_ettings & 0x0001) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_removal_Settings & 0x0001) > 0)
                 ArmDisarmStatus1.Checked = true;
             else
                 ArmDisarmStatus1.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_Sremoval_ettings & 0x0002) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_removal_Settings & 0x0002) > 0)
                 SignalSet1.Checked = true;
             else
                 SignalSet1.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_Sremoval_ettings & 0x0004) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_removal_Settings & 0x0004) > 0)
                 ExternalPower1.Checked = true;
             else
                 ExternalPower1.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_Sremoval_ettings & 0x0008) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_removal_Settings & 0x0008) > 0)
                 DeviceID1.Checked = true;
             else
                 DeviceID1.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_Sremoval_ettings & 0x0010) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_removal_Settings & 0x0010) > 0)
                 Temperature1.Checked = true;
             else
                 Temperature1.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_Sremoval_ettings & 0x0040) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_removal_Settings & 0x0040) > 0)
                 DeviceDescription1.Checked = true;
             else
                 DeviceDescription1.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_Sremoval_ettings & 0x0020) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_removal_Settings & 0x0020) > 0)
                 Humidity1.Checked = true;
             else
                 Humidity1.Checked = false;
 
-            if ((_objMCU.DEVICE_COF.Reporting_DIN_ettings & 0x0001) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DIN_Settings & 0x0001) > 0)
                 DIN61.Checked = true;
             else
                 DIN61.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_DIN_ettings & 0x0002) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DIN_Settings & 0x0002) > 0)
                 checkBox1.Checked = true;
             else
                 checkBox1.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_DIN_ettings & 0x0004) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DIN_Settings & 0x0004) > 0)
                 checkBox2.Checked = true;
             else
                 checkBox2.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_DIN_ettings & 0x0008) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DIN_Settings & 0x0008) > 0)
                 checkBox3.Checked = true;
             else
                 checkBox3.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_DIN_ettings & 0x0010) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DIN_Settings & 0x0010) > 0)
                 checkBox4.Checked = true;
             else
                 checkBox4.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_DIN_ettings & 0x0020) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DIN_Settings & 0x0020) > 0)
                 checkBox5.Checked = true;
             else
                 checkBox5.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_DIN_ettings & 0x0040) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DIN_Settings & 0x0040) > 0)
                 checkBox6.Checked = true;
             else
                 checkBox6.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_DIN_ettings & 0x0080) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DIN_Settings & 0x0080) > 0)
                 checkBox7.Checked = true;
             else
                 checkBox7.Checked = false;
 
-            if ((_objMCU.DEVICE_COF.Reporting_AIN_ettings & 0x0001) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_AIN_Settings & 0x0001) > 0)
                 AIN11.Checked = true;
             else
                 AIN11.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_AIN_ettings & 0x0002) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_AIN_Settings & 0x0002) > 0)
                 AIN21.Checked = true;
             else
                 AIN21.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_AIN_ettings & 0x0004) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_AIN_Settings & 0x0004) > 0)
                 AIN31.Checked = true;
             else
                 AIN31.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_AIN_ettings & 0x0008) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_AIN_Settings & 0x0008) > 0)
                 AIN41.Checked = true;
             else
                 AIN41.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_AIN_ettings & 0x0010) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_AIN_Settings & 0x0010) > 0)
                 AIN51.Checked = true;
             else
                 AIN51.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_AIN_ettings & 0x0020) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_AIN_Settings & 0x0020) > 0)
                 AIN61.Checked = true;
             else
                 AIN61.Checked = false;
 
-            if ((_objMCU.DEVICE_COF.Reporting_DOUT_ettings & 0x0001) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DOUT_Settings & 0x0001) > 0)
                 D011.Checked = true;
             else
                 D011.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_DOUT_ettings & 0x0002) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DOUT_Settings & 0x0002) > 0)
                 D021.Checked = true;
             else
                 D021.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_DOUT_ettings & 0x0004) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DOUT_Settings & 0x0004) > 0)
                 D031.Checked = true;
             else
                 D031.Checked = false;
-            if ((_objMCU.DEVICE_COF.Reporting_DOUT_ettings & 0x0008) > 0)
+            if ((_objMCU.DEVICE_COF.Reporting_DOUT_Settings & 0x0008) > 0)
                 D041.Checked = true;
             else
                 D041.Checked = false;
@@ -396,7 +396,7 @@ namespace WfpRTU
             val += Convert.ToUInt16(Temperature1.Checked) << 4;
             val += Convert.ToUInt16(Humidity1.Checked) << 5;
             val += Convert.ToUInt16(DeviceDescription1.Checked) << 6;
-            _objMCU.DEVICE_COF.Reporting_Sremoval_ettings = Convert.ToUInt16(val);
+            _objMCU.DEVICE_COF.Reporting_removal_Settings = Convert.ToUInt16(val);
 
             val = 0;
             val += Convert.ToUInt16(DIN61.Checked);
@@ -407,7 +407,7 @@ namespace WfpRTU
             val += Convert.ToUInt16(checkBox5.Checked) << 5;
             val += Convert.ToUInt16(checkBox6.Checked) << 6;
             val += Convert.ToUInt16(checkBox7.Checked) << 7;
-            _objMCU.DEVICE_COF.Reporting_DIN_ettings = Convert.ToUInt16(val);
+            _objMCU.DEVICE_COF.Reporting_DIN_Settings = Convert.ToUInt16(val);
 
             val = 0;
             val += Convert.ToUInt16(AIN11.Checked);
@@ -416,14 +416,14 @@ namespace WfpRTU
             val += Convert.ToUInt16(AIN41.Checked) << 3;
             val += Convert.ToUInt16(AIN51.Checked) << 4;
             val += Convert.ToUInt16(AIN61.Checked) << 5;
-            _objMCU.DEVICE_COF.Reporting_AIN_ettings = Convert.ToUInt16(val);
+            _objMCU.DEVICE_COF.Reporting_AIN_Settings = Convert.ToUInt16(val);
 
             val = 0;
             val += Convert.ToUInt16(D011.Checked);
             val += Convert.ToUInt16(D021.Checked) << 1;
             val += Convert.ToUInt16(D031.Checked) << 2;
             val += Convert.ToUInt16(D041.Checked) << 3;
-            _objMCU.DEVICE_COF.Reporting_DOUT_ettings = Convert.ToUInt16(val);
+            _objMCU.DEVICE_COF.Reporting_DOUT_Settings = Convert.ToUInt16(val);
 
             val = 0;
             val += Convert.ToUInt16(ArmDisarmStatus2.Checked);
