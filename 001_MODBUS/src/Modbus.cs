@@ -6,8 +6,6 @@ namespace MODBUS
     public enum MODBUSRESULT
     {
         OK = 0,
-        SUCCESS = 0,
-        MR_OK = 0,
         MR_OK_BLANK,
         DataFormatError,
         OTHER_ERR,
@@ -16,26 +14,15 @@ namespace MODBUS
         ERROR_NONE_RESPONSE
     }
 
-    public enum eFunccode
-    {
-        ReadRouting = 3,
-        PresetMulti = 16
-    }
-
     /// <summary>
     /// Modbus RTU master over a serial port (8 data bits, 1 stop bit).
     /// Register values travel as upper-case hex, four digits a register.
     /// </summary>
     public class Modbus
     {
-        public const int FUNC_CODE_READ_HOLDING_REG = 3;
         public const int READ_HOLDING_REGISTERS = 3;
         public const int READ_INPUT_REGISTERS = 4;
-
-        public enum Function
-        {
-            WRITE_MUL_REG = 16
-        }
+        public const int WRITE_MULTIPLE_REGISTERS = 16;
 
         private SerialPort _Port;
         private int _Timeout;

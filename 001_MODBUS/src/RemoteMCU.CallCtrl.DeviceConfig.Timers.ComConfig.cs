@@ -97,7 +97,7 @@ namespace MODBUS
             public MODBUSRESULT Read()
             {
                 string Data = "";
-                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.ReadRouting,
+                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                     TEL1_SMS_CALL_start_year_address,  // 1st data-register address
                     10*8, // Number of registers
                     out Data);
@@ -150,7 +150,7 @@ namespace MODBUS
                    
                     
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, TEL1_SMS_CALL_start_year_address, Data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL1_SMS_CALL_start_year_address, Data);
 
             }
         }
@@ -302,7 +302,7 @@ namespace MODBUS
                 
                 string Data = "";
                
-                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.ReadRouting,
+                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                     Basic_Settings_address,  // 1st data-register address
                     26+48, // Number of registers
                     out Data);
@@ -341,7 +341,7 @@ namespace MODBUS
                 
                 #region Host
                 Data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.ReadRouting,
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                   Host_Number,  // 1st data-register address
                   10+5+6+0, // Number of registers
                   out Data);
@@ -376,7 +376,7 @@ namespace MODBUS
 
                 string Data = "";
 
-                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.ReadRouting,
+                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                     Basic_Settings_address,  // 1st data-register address
                     26+48, // Number of registers
                     out Data);
@@ -415,7 +415,7 @@ namespace MODBUS
 
                 #region Host
                 Data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.ReadRouting,
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                   Host_Number,  // 1st data-register address
                   10 + 5 + 6 + 0, // Number of registers
                   out Data);
@@ -461,7 +461,7 @@ namespace MODBUS
                 byt16temp = Convert.ToUInt16(_Equipment_ID); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_Cloth_removal); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_Cloth_DISARM_TIME); Data = Data + byt16temp.ToString("X4");
-                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Basic_Settings_address, Data);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Basic_Settings_address, Data);
                 if (result != MODBUSRESULT.OK) return result;
 
                 Data = "";
@@ -483,7 +483,7 @@ namespace MODBUS
                 {
                     Data += "00";
                 }
-                result = objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Equipment_DES_address, Data);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Equipment_DES_address, Data);
                 if (result != MODBUSRESULT.OK) return result;
 
 
@@ -508,7 +508,7 @@ namespace MODBUS
                     Data += "00";
                 }
 
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Host_Number, Data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Host_Number, Data);
                 
             }
             public MODBUSRESULT Import_Write()
@@ -528,46 +528,46 @@ namespace MODBUS
                 byt16temp = Convert.ToUInt16(_Equipment_ID); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_Cloth_removal); Data = Data + byt16temp.ToString("X4");
                 byt16temp = Convert.ToUInt16(_Cloth_DISARM_TIME); Data = Data + byt16temp.ToString("X4");
-                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Basic_Settings_address, Data);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Basic_Settings_address, Data);
                 if (result != MODBUSRESULT.OK) return result;
 
-                result = objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Equipment_DES_address, _Equipment_DES_UINT16);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Equipment_DES_address, _Equipment_DES_UINT16);
                 if (result != MODBUSRESULT.OK) return result;
 
                 Data = "";
                 Data = Data + _HostTEL_Number_UINT16;
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, Host_Number, Data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Host_Number, Data);
                 
             }
             public MODBUSRESULT Write_Save()
             {
                 string Data = "";
                 Data = Data + "0001";
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, AddWrite_Save, Data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AddWrite_Save, Data);
             }
             public MODBUSRESULT WriteEmpty_History()
             {
                 string Data = "";
                 Data = Data + "0001";
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, AddEmpty_History, Data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AddEmpty_History, Data);
             }
             public MODBUSRESULT WriteInitialization()
             {
                 string Data = "";
                 Data = Data + "0001";
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, AddInitialization, Data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AddInitialization, Data);
             }
             public MODBUSRESULT WriteArm()
             {
                 string Data = "";
                 Data = Data + "0001";
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, AddArm_and_disarm, Data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AddArm_and_disarm, Data);
             }
             public MODBUSRESULT Writedisarm()
             {
                 string Data = "";
                 Data = Data + "0000";
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti, AddArm_and_disarm, Data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AddArm_and_disarm, Data);
             }
         }
         
@@ -615,7 +615,7 @@ namespace MODBUS
             public MODBUSRESULT Read()
             {
                 string Data = "";
-                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.ReadRouting,
+                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                     Clock_Timer_TEL1_WEEK_address,  // 1st data-register address
                     10*4, // Number of registers
                     out Data);
@@ -657,7 +657,7 @@ namespace MODBUS
 
                     Data = Data + "0000";
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti,
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS,
                     Clock_Timer_TEL1_WEEK_address, Data);
 
             }
@@ -714,7 +714,7 @@ namespace MODBUS
             public MODBUSRESULT Read()
             {
                 string Data = "";
-                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.ReadRouting,
+                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                     Second_Timer_TEL1_WEEK_address,  // 1st data-register address
                     10*4, // Number of registers
                     out Data);
@@ -756,14 +756,14 @@ namespace MODBUS
                     byt16temp = Convert.ToUInt16(_Second_Timer_TEL_Second[i]); Data = Data + byt16temp.ToString("X4");
                     byt16temp = Convert.ToUInt16(_Second_Timer_TEL_doing[i]); Data = Data + byt16temp.ToString("X4");
                 }
-                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti,
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS,
                     Second_Timer_TEL1_WEEK_address, Data);
                 if (result != MODBUSRESULT.OK) return result;
 
 
                 Data = "";
                 Data = "0001";
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), (UInt16)eFunccode.PresetMulti,
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS,
                     Second_Timer_TEL1_WEEK_flag, Data);
 
             }

@@ -9,7 +9,7 @@ namespace MODBUS
             public MODBUSRESULT Read()
             {
                 string strRet = "";
-                MODBUSRESULT RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register1_start_address, 0x60, out strRet);
+                MODBUSRESULT RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_start_address, 0x60, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -39,7 +39,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register7_start_address, 0x60, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register7_start_address, 0x60, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -71,7 +71,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register13_start_address, 0x40, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register13_start_address, 0x40, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -103,7 +103,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register_Current_address, 0x10, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register_Current_address, 0x10, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -120,7 +120,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register1_high_low_address, 0x10, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_high_low_address, 0x10, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -137,7 +137,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register1_NAME_address, 0x50, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_NAME_address, 0x50, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -160,7 +160,7 @@ namespace MODBUS
 
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register5_NAME_address, 0x50, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register5_NAME_address, 0x50, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -182,7 +182,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register9_NAME_address, 0x50, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register9_NAME_address, 0x50, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -204,7 +204,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register13_NAME_address, 0x50, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register13_NAME_address, 0x50, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -231,7 +231,7 @@ namespace MODBUS
             public MODBUSRESULT Export_Read()
             {
                 string strRet = "";
-                MODBUSRESULT RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register1_start_address, 0x60, out strRet);
+                MODBUSRESULT RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_start_address, 0x60, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -261,7 +261,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register7_start_address, 0x60, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register7_start_address, 0x60, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -293,7 +293,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register13_start_address, 0x40, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register13_start_address, 0x40, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -325,7 +325,7 @@ namespace MODBUS
                     return RetValue;
                               
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register_Current_address, 0x10, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register_Current_address, 0x10, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -342,7 +342,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register1_high_low_address, 0x10, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_high_low_address, 0x10, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -359,7 +359,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register1_NAME_address, 0x50, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_NAME_address, 0x50, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -382,7 +382,7 @@ namespace MODBUS
 
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register5_NAME_address, 0x50, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register5_NAME_address, 0x50, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -404,7 +404,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register9_NAME_address, 0x50, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register9_NAME_address, 0x50, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try
@@ -426,7 +426,7 @@ namespace MODBUS
                     return RetValue;
 
                 strRet = "";
-                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.FUNC_CODE_READ_HOLDING_REG, Expand_Register13_NAME_address, 0x50, out strRet);
+                RetValue = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register13_NAME_address, 0x50, out strRet);
                 if (RetValue == MODBUSRESULT.OK)
                 {
                     try

@@ -64,7 +64,7 @@ namespace MODBUS
                 } // for
                 MODBUSRESULT nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register17_start_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -122,7 +122,7 @@ namespace MODBUS
                 } // for
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register23_start_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -180,7 +180,7 @@ namespace MODBUS
                 } // for
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register29_start_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -194,7 +194,7 @@ namespace MODBUS
                 }
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register1_high_low_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -224,7 +224,7 @@ namespace MODBUS
                 }
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register1_NAME_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -254,7 +254,7 @@ namespace MODBUS
                 }
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register5_NAME_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -284,7 +284,7 @@ namespace MODBUS
                 }
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register9_NAME_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -314,7 +314,7 @@ namespace MODBUS
                 }
                 return objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register13_NAME_address,
                     TxData);
             }
@@ -375,7 +375,7 @@ namespace MODBUS
                 } // for
                 MODBUSRESULT nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register17_start_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -433,7 +433,7 @@ namespace MODBUS
                 } // for
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register23_start_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -491,7 +491,7 @@ namespace MODBUS
                 } // for
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register29_start_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -505,7 +505,7 @@ namespace MODBUS
                 }
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register1_high_low_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -517,7 +517,7 @@ namespace MODBUS
                 }
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register1_NAME_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -529,7 +529,7 @@ namespace MODBUS
                 }
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register5_NAME_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -541,7 +541,7 @@ namespace MODBUS
                 }
                 nResult = objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register9_NAME_address,
                     TxData);
                 if (nResult != MODBUSRESULT.OK) return nResult;
@@ -553,7 +553,7 @@ namespace MODBUS
                 }
                 return objMB.WriteMultiRegister(
                     Addr.ToString("X2"),
-                    (int)Modbus.Function.WRITE_MUL_REG,
+                    Modbus.WRITE_MULTIPLE_REGISTERS,
                     Expand_Register13_NAME_address,
                     TxData);
             }

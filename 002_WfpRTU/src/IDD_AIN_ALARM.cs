@@ -301,7 +301,7 @@ namespace WfpRTU
             {
                 _ret = MODBUSRESULT.OTHER_ERR;
                 _ret = _objMCU.AIN_ALARM.Read();
-                if (_ret == MODBUSRESULT.SUCCESS)  //讀到值了
+                if (_ret == MODBUSRESULT.OK)  //讀到值了
                 {
 
                     loaddata();
@@ -340,7 +340,7 @@ namespace WfpRTU
                     putdata();
                     _ret = MODBUSRESULT.OTHER_ERR;
                     _ret = objMCU.AIN_ALARM.Write();
-                    if (_ret == MODBUSRESULT.SUCCESS)
+                    if (_ret == MODBUSRESULT.OK)
                     {
                         retu = true;
                     }

@@ -475,7 +475,7 @@ namespace WfpRTU
             {
                 ret = MODBUSRESULT.MR_OK_BLANK;
                 ret = _objMCU.DEVICE_COF.Read();
-                if (ret == MODBUSRESULT.MR_OK)
+                if (ret == MODBUSRESULT.OK)
                 {
                     loaddata();
                     flag = true;
@@ -501,7 +501,7 @@ namespace WfpRTU
                     putdata();
                     ret = MODBUSRESULT.MR_OK_BLANK;
                     ret = _objMCU.DEVICE_COF.Write();
-                    if (ret == MODBUSRESULT.MR_OK)
+                    if (ret == MODBUSRESULT.OK)
                     {
                         Modify = true;
                     }
@@ -675,14 +675,14 @@ namespace WfpRTU
                     {
                         ret = MODBUSRESULT.MR_OK_BLANK;
                         ret = _objMCU.UserParaments.Read();
-                        if (ret == MODBUSRESULT.MR_OK)
+                        if (ret == MODBUSRESULT.OK)
                         {
                             if (_objMCU.UserParaments.PassWord == Convert.ToUInt16((txtOldPw.Text).Substring(0, 4)))
                             {
                                 _objMCU.UserParaments.PassWord = Convert.ToUInt16((txtNewPw.Text).Substring(0, 4));
                                 ret = MODBUSRESULT.MR_OK_BLANK;
                                 ret = _objMCU.UserParaments.Write();
-                                if (ret == MODBUSRESULT.MR_OK)
+                                if (ret == MODBUSRESULT.OK)
                                 {
                                 }
                                 else
@@ -747,7 +747,7 @@ namespace WfpRTU
                 _objMCU.SysTimes_COF.SysTimes[6] = Convert.ToUInt16(dateTimePicker1.Value.Second);
                 this._objMCU.SysTimes_COF.WriteEn = 1;
                 ret = _objMCU.SysTimes_COF.Write();
-                if (ret == MODBUSRESULT.MR_OK)
+                if (ret == MODBUSRESULT.OK)
                 {
                     pt.Msg = "Save success...";
                 }
@@ -768,7 +768,7 @@ namespace WfpRTU
                 frmShowMsg pt = new frmShowMsg();
                 ret = MODBUSRESULT.MR_OK_BLANK;
                 ret = objMCU.SysTimes_COF.Read();
-                if (ret == MODBUSRESULT.MR_OK)
+                if (ret == MODBUSRESULT.OK)
                 {
                     DateTime dt = DateTime.Now;
                     int year = _objMCU.SysTimes_COF.SysTimes[0];
