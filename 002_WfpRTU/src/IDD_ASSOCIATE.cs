@@ -261,242 +261,242 @@ namespace WfpRTU
             int i;
             int count = 0;
             int n = 0;
-            string[] eventstring = new string[40];
             string[] actionstring = new string[40];
+            string[] eventstring = new string[40];
 
             for (i = 0; i < 40; i++)
             {
-                if ((objMCU.ASSOCIATE.Event_Action[i] &(ushort)0xffff )!= 0)
+                if ((objMCU.ASSOCIATE.Event_Action[i] & 0xffff) != 0)
                 {
                     switch (objMCU.ASSOCIATE.Event_Action[i] & 0x00ff)
                     {
                         case 0x0001:
-                            eventstring[count] =  "Reboot";
+                            actionstring[count] =  "Reboot";
                             break;
                         case 0x0002:
-                            eventstring[count] =  "All DO close";
+                            actionstring[count] =  "All DO close";
                             break;
                         case 0x0003:
-                            eventstring[count] = "All DO open";
+                            actionstring[count] = "All DO open";
                             break;
                         case 0x0004:
-                            eventstring[count] = "DO0 open";
+                            actionstring[count] = "DO0 open";
                             break;
                         case 0x0005:
-                            eventstring[count] = "DO0 close";
+                            actionstring[count] = "DO0 close";
                             break;
                         case 0x0006:
-                            eventstring[count] = "DO1 open";
+                            actionstring[count] = "DO1 open";
                             break;
                         case 0x0007:
-                            eventstring[count] = "DO1 close";
+                            actionstring[count] = "DO1 close";
                             break;
                         case 0x0008:
-                            eventstring[count] = "DO2 open";
+                            actionstring[count] = "DO2 open";
                             break;
                         case 0x0009:
-                            eventstring[count] = "DO2 close";
+                            actionstring[count] = "DO2 close";
                             break;
                         case 0x000A:
-                            eventstring[count] = "DO3 open";
+                            actionstring[count] = "DO3 open";
                             break;
                         case 0x000B:
-                            eventstring[count] = "DO3 close";
+                            actionstring[count] = "DO3 close";
                             break;
                         case 0x000C:
-                            eventstring[count] = "Arm";
+                            actionstring[count] = "Arm";
                             break;
                         case 0x000D:
-                            eventstring[count] = "Disarm";
+                            actionstring[count] = "Disarm";
                             break;
                         case 0x000E:
-                            eventstring[count] = "GPRS online";
+                            actionstring[count] = "GPRS online";
                             break;
                         case 0x000F:
-                            eventstring[count] = "Open door";
+                            actionstring[count] = "Open door";
                             break;
                         case 0x0010:
-                            eventstring[count] = "Siren";
+                            actionstring[count] = "Siren";
                             break;
                         case 0x0011:
-                            eventstring[count] = "Video-interlock";
+                            actionstring[count] = "Video-interlock";
                             break;
                         case 0x0012:
-                            eventstring[count] = "Switch on/off";
+                            actionstring[count] = "Switch on/off";
                             break;
                         default:
-                            eventstring[count] = "Action error";
+                            actionstring[count] = "Action error";
                             break;
                     }
                     switch (objMCU.ASSOCIATE.Event_Action[i] & 0xff00)
                     {
                         case 0x0100:
-                            actionstring[count] =  "Arm";
+                            eventstring[count] =  "Arm";
                             break;
                         case 0x0200:
-                            actionstring[count] =  "Disarm";
+                            eventstring[count] =  "Disarm";
                             break;
                         case 0x0300:
-                            actionstring[count] =  "DIN0~7 trigger";
+                            eventstring[count] =  "DIN0~7 trigger";
                             break;
                         case 0x0400:
-                            actionstring[count] =  "DIN0 trigger";
+                            eventstring[count] =  "DIN0 trigger";
                             break;
                         case 0x0500:
-                            actionstring[count] =  "DIN1 trigger";
+                            eventstring[count] =  "DIN1 trigger";
                             break;
                         case 0x0600:
-                            actionstring[count] =  "DIN2 trigger";
+                            eventstring[count] =  "DIN2 trigger";
                             break;
                         case 0x0700:
-                            actionstring[count] =  "DIN3 trigger";
+                            eventstring[count] =  "DIN3 trigger";
                             break;
                         case 0x0800:
-                            actionstring[count] =  "DIN4 trigger";
+                            eventstring[count] =  "DIN4 trigger";
                             break;
                         case 0x0900:
-                            actionstring[count] =  "DIN5 trigger";
+                            eventstring[count] =  "DIN5 trigger";
                             break;
                         case 0x0A00:
-                            actionstring[count] =  "DIN6 trigger";
+                            eventstring[count] =  "DIN6 trigger";
                             break;
                         case 0x0B00:
-                            actionstring[count] =  "DIN7 trigger";
+                            eventstring[count] =  "DIN7 trigger";
                             break;
                         case 0x0C00:
-                            actionstring[count] =  "DIN0~7 recovery";
+                            eventstring[count] =  "DIN0~7 recovery";
                             break;
                         case 0x0D00:
-                            actionstring[count] =  "DIN0 recovery";
+                            eventstring[count] =  "DIN0 recovery";
                             break;
                         case 0x0E00:
-                            actionstring[count] =  "DIN1 recovery";
+                            eventstring[count] =  "DIN1 recovery";
                             break;
                         case 0x0F00:
-                            actionstring[count] =  "DIN2 recovery";
+                            eventstring[count] =  "DIN2 recovery";
                             break;
                         case 0x1000:
-                            actionstring[count] =  "DIN3 recovery";
+                            eventstring[count] =  "DIN3 recovery";
                             break;
                         case 0x1100:
-                            actionstring[count] =  "DIN4 recovery";
+                            eventstring[count] =  "DIN4 recovery";
                             break;
                         case 0x1200:
-                            actionstring[count] =  "DIN5 recovery";
+                            eventstring[count] =  "DIN5 recovery";
                             break;
                         case 0x1300:
-                            actionstring[count] =  "DIN6 recovery";
+                            eventstring[count] =  "DIN6 recovery";
                             break;
                         case 0x1400:
-                            actionstring[count] =  "DIN7 recovery";
+                            eventstring[count] =  "DIN7 recovery";
                             break;
                         case 0x1500:
-                            actionstring[count] =  "Alarm of Pulse interval";
+                            eventstring[count] =  "Alarm of Pulse interval";
                             break;
                         case 0x1600:
-                            actionstring[count] =  "Alarm of total number of pulses";
+                            eventstring[count] =  "Alarm of total number of pulses";
                             break;
                         case 0x1700:
-                            actionstring[count] =  "AIN0~5 trigger";
+                            eventstring[count] =  "AIN0~5 trigger";
                             break;
                         case 0x1800:
-                            actionstring[count] =  "AIN0 trigger";
+                            eventstring[count] =  "AIN0 trigger";
                             break;
                         case 0x1900:
-                            actionstring[count] =  "AIN1 trigger";
+                            eventstring[count] =  "AIN1 trigger";
                             break;
                         case 0x1A00:
-                            actionstring[count] =  "AIN2 trigger";
+                            eventstring[count] =  "AIN2 trigger";
                             break;
                         case 0x1B00:
-                            actionstring[count] =  "AIN3 trigger";
+                            eventstring[count] =  "AIN3 trigger";
                             break;
                         case 0x1C00:
-                            actionstring[count] =  "AIN4 trigger";
+                            eventstring[count] =  "AIN4 trigger";
                             break;
                         case 0x1D00:
-                            actionstring[count] =  "AIN5 trigger";
+                            eventstring[count] =  "AIN5 trigger";
                             break;
                         case 0x1E00:
-                            actionstring[count] =  "AIN0~5 recovery";
+                            eventstring[count] =  "AIN0~5 recovery";
                             break;
                         case 0x1F00:
-                            actionstring[count] =  "AIN0 recovery";
+                            eventstring[count] =  "AIN0 recovery";
                             break;
                         case 0x2000:
-                            actionstring[count] =  "AIN1 recovery";
+                            eventstring[count] =  "AIN1 recovery";
                             break;
                         case 0x2100:
-                            actionstring[count] =  "AIN2 recovery";
+                            eventstring[count] =  "AIN2 recovery";
                             break;
                         case 0x2200:
-                            actionstring[count] =  "AIN3 recovery";
+                            eventstring[count] =  "AIN3 recovery";
                             break;
                         case 0x2300:
-                            actionstring[count] =  "AIN4 recovery";
+                            eventstring[count] =  "AIN4 recovery";
                             break;
                         case 0x2400:
-                            actionstring[count] =  "AIN5 recovery";
+                            eventstring[count] =  "AIN5 recovery";
                             break;
                         case 0x2500:
-                            actionstring[count] =  "Temperature alarm";
+                            eventstring[count] =  "Temperature alarm";
                             break;
                         case 0x2600:
-                            actionstring[count] =  "Humidity alarm";
+                            eventstring[count] =  "Humidity alarm";
                             break;
                         case 0x2700:
-                            actionstring[count] =  "Temperature alarm restore";
+                            eventstring[count] =  "Temperature alarm restore";
                             break;
                         case 0x2800:
-                            actionstring[count] =  "Humidity alarm restore";
+                            eventstring[count] =  "Humidity alarm restore";
                             break;
                         case 0x2900:
-                            actionstring[count] =  "0~3 DO close";
+                            eventstring[count] =  "0~3 DO close";
                             break;
                         case 0x2A00:
-                            actionstring[count] =  "DO0 close";
+                            eventstring[count] =  "DO0 close";
                             break;
                         case 0x2B00:
-                            actionstring[count] =  "DO1 close";
+                            eventstring[count] =  "DO1 close";
                             break;
                         case 0x2C00:
-                            actionstring[count] =  "DO2 close";
+                            eventstring[count] =  "DO2 close";
                             break;
                         case 0x2D00:
-                            actionstring[count] =  "DO3 close";
+                            eventstring[count] =  "DO3 close";
                             break;
                         case 0x2E00:
-                            actionstring[count] =  "0~3 DO open";
+                            eventstring[count] =  "0~3 DO open";
                             break;
                         case 0x2F00:
-                            actionstring[count] =  "DO0 open";
+                            eventstring[count] =  "DO0 open";
                             break;
                         case 0x3000:
-                            actionstring[count] =  "DO1 open";
+                            eventstring[count] =  "DO1 open";
                             break;
                         case 0x3100:
-                            actionstring[count] =  "DO2 open";
+                            eventstring[count] =  "DO2 open";
                             break;
                         case 0x3200:
-                            actionstring[count] =  "DO3 open";
+                            eventstring[count] =  "DO3 open";
                             break;
                         case 0x3300:
-                            actionstring[count] =  "RS232 alarm of data";
+                            eventstring[count] =  "RS232 alarm of data";
                             break;
                         case 0x3400:
-                            actionstring[count] =  "RS485 alarm of data";
+                            eventstring[count] =  "RS485 alarm of data";
                             break;
                         case 0x3500:
-                            actionstring[count] =  "GSM signal low alarm";
+                            eventstring[count] =  "GSM signal low alarm";
                             break;
                         case 0x3600:
-                            actionstring[count] =  "GPRS Connection failed";
+                            eventstring[count] =  "GPRS Connection failed";
                             break;
                         case 0x3700:
-                            actionstring[count] =  "RJ45 Connection failed";
+                            eventstring[count] =  "RJ45 Connection failed";
                             break;
                         default:
-                            actionstring[count] =  "";
+                            eventstring[count] =  "";
                             break;
                     }
                     count++;
@@ -504,8 +504,8 @@ namespace WfpRTU
             }
             for (n = 0; n < count; n++)
             {
-                ListViewItem lvi = new ListViewItem(actionstring[n]);
-                lvi.SubItems.Add(eventstring[n]);
+                ListViewItem lvi = new ListViewItem(eventstring[n]);
+                lvi.SubItems.Add(actionstring[n]);
                 listView1.Items.Add(lvi);
             }
         }
@@ -513,16 +513,16 @@ namespace WfpRTU
         {
             int i;
             int n = listView1.Items.Count;
-            string[] eventstring = new string[40];
             string[] actionstring = new string[40];
+            string[] eventstring = new string[40];
             for (i = 0; i < n; i++)
             {
-                actionstring[i] = listView1.Items[i].SubItems[0].Text.Trim();
-                eventstring[i] = listView1.Items[i].SubItems[1].Text;
+                eventstring[i] = listView1.Items[i].SubItems[0].Text.Trim();
+                actionstring[i] = listView1.Items[i].SubItems[1].Text;
             }
             for (i = 0; i < n; i++)
             {
-                switch (eventstring[i])
+                switch (actionstring[i])
                 {
                     case "Reboot":           objMCU.ASSOCIATE.Event_Action[i] = 0x0001;   break;
                     case "All DO close":     objMCU.ASSOCIATE.Event_Action[i] = 0x0002;   break;
@@ -544,7 +544,7 @@ namespace WfpRTU
                     case "Switch on/off":    objMCU.ASSOCIATE.Event_Action[i] = 0x0012;  break;
                     default:                 objMCU.ASSOCIATE.Event_Action[i] = 0;   break;
                 }
-                switch (actionstring[i])
+                switch (eventstring[i])
                 {
                     case "Arm":                                objMCU.ASSOCIATE.Event_Action[i] +=  0x0100;   break;
                     case "Disarm":                             objMCU.ASSOCIATE.Event_Action[i] +=  0x0200;   break;
