@@ -12,7 +12,7 @@ namespace MODBUS
             public MODBUSRESULT Export_Read()
             {//AIN VALUE
                 string RespData = "";
-                MODBUSRESULT nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, AIN1_Status_address, 8, out RespData);
+                MODBUSRESULT nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, AIN1_Status_address, 8, out RespData);
                if (nRet == MODBUSRESULT.OK)
                 {
                     try
@@ -30,7 +30,7 @@ namespace MODBUS
                 else return nRet;
                 //AIN Confirm Alarm{AIN Two intervals Alarm
                RespData = "";
-                nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, AIN1_Confirm_Alarm_Time_address, 8 * 10, out RespData);
+                nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, AIN1_Confirm_Alarm_Time_address, 8 * 10, out RespData);
                 if (nRet == MODBUSRESULT.OK)
                 {
                     try
@@ -57,7 +57,7 @@ namespace MODBUS
                 else return nRet;
 
                 RespData = "";
-                nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, AIN1_NAME_address, 20 * 4, out RespData);
+                nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, AIN1_NAME_address, 20 * 4, out RespData);
                 if (nRet == MODBUSRESULT.OK)
                 {
                     try
@@ -80,7 +80,7 @@ namespace MODBUS
                 else return nRet;
 
                 RespData = "";
-                nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, AIN5_NAME_address, 20 * 4, out RespData);
+                nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, AIN5_NAME_address, 20 * 4, out RespData);
                 if (nRet == MODBUSRESULT.OK)
                 {
                     try
@@ -104,7 +104,7 @@ namespace MODBUS
                 else return nRet;
 
                 RespData = "";
-                nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, TEL1_AIN_Interval_send_time_address, 4 * 10, out RespData);
+                nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, TEL1_AIN_Interval_send_time_address, 4 * 10, out RespData);
                 if (nRet == MODBUSRESULT.OK)
                 {
                     try
@@ -133,7 +133,7 @@ namespace MODBUS
                     temp = Convert.ToUInt16(_AIN_Status[i]);
                     sTemp += temp.ToString("X4");
                 }
-                MODBUSRESULT nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, sTemp);
+                MODBUSRESULT nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AIN1_Status_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 //AIN Confirm Alarm&& Two intervals Alarm
@@ -170,7 +170,7 @@ namespace MODBUS
 
                 }
 
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AIN1_Confirm_Alarm_Time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 //AIN NAME
@@ -197,7 +197,7 @@ namespace MODBUS
                         sTemp += "00";
                     }
                 }
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_NAME_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AIN1_NAME_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
 
@@ -225,7 +225,7 @@ namespace MODBUS
                         sTemp += "00";
                     }
                 }
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN5_NAME_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AIN5_NAME_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -233,7 +233,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[0]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL1_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -241,7 +241,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[1]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL2_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -249,7 +249,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[2]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL3_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -257,7 +257,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[3]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL4_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -265,7 +265,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[4]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL5_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -273,7 +273,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[5]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL6_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -281,7 +281,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[6]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL7_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -289,7 +289,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[7]);
                 sTemp += temp.ToString("X4");
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_AIN_Interval_send_time_address, sTemp);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL8_AIN_Interval_send_time_address, sTemp);
 
             }
             public MODBUSRESULT Import_Write()
@@ -302,7 +302,7 @@ namespace MODBUS
                     temp = Convert.ToUInt16(_AIN_Status[i]);
                     sTemp += temp.ToString("X4");
                 }
-                MODBUSRESULT nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, sTemp);
+                MODBUSRESULT nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AIN1_Status_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 //AIN Confirm Alarm&& Two intervals Alarm
@@ -339,7 +339,7 @@ namespace MODBUS
 
                 }
 
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AIN1_Confirm_Alarm_Time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 //AIN NAME
@@ -348,7 +348,7 @@ namespace MODBUS
                 {
                     sTemp += AIN_NAME_UINT16[i];
                 }
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_NAME_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AIN1_NAME_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
 
@@ -357,7 +357,7 @@ namespace MODBUS
                 {
                     sTemp += AIN_NAME_UINT16[i+4];
                 }
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN5_NAME_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AIN5_NAME_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -365,7 +365,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[0]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL1_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -373,7 +373,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[1]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL2_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -381,7 +381,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[2]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL3_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -389,7 +389,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[3]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL4_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -397,7 +397,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[4]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL5_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -405,7 +405,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[5]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL6_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -413,7 +413,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[6]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_AIN_Interval_send_time_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL7_AIN_Interval_send_time_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -421,7 +421,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_Trans_Times[7]);
                 sTemp += temp.ToString("X4");
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_AIN_Interval_send_time_address, sTemp);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL8_AIN_Interval_send_time_address, sTemp);
 
             }
 
@@ -486,7 +486,7 @@ namespace MODBUS
             public MODBUSRESULT Read()
             {
                 string RespData = "";
-                MODBUSRESULT nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, TEL1_AIN_Interval_send_time_address, 4 * 10, out RespData);
+                MODBUSRESULT nRet = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, TEL1_AIN_Interval_send_time_address, 4 * 10, out RespData);
                 if (nRet == MODBUSRESULT.OK)
                 {
                     try
@@ -516,7 +516,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[0]);
                 sTemp += temp.ToString("X4");
-                MODBUSRESULT nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_AIN_Union_ALARM_SMS_address, sTemp);
+                MODBUSRESULT nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL1_AIN_Union_ALARM_SMS_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -524,7 +524,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[1]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL2_AIN_Union_ALARM_SMS_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -532,7 +532,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[2]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL3_AIN_Union_ALARM_SMS_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -540,7 +540,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[3]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL4_AIN_Union_ALARM_SMS_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -548,7 +548,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[4]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL5_AIN_Union_ALARM_SMS_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -556,7 +556,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[5]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL6_AIN_Union_ALARM_SMS_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -564,7 +564,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[6]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL7_AIN_Union_ALARM_SMS_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
 
@@ -573,7 +573,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[7]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL8_AIN_Union_ALARM_SMS_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
                 sTemp = "";
@@ -581,7 +581,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[8]);
                 sTemp += temp.ToString("X4");
-                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL9_AIN_Union_ALARM_SMS_address, sTemp);
+                nRet = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL9_AIN_Union_ALARM_SMS_address, sTemp);
                 if (nRet != MODBUSRESULT.OK) return nRet;
 
 
@@ -590,7 +590,7 @@ namespace MODBUS
                 sTemp += temp.ToString("X4");
                 temp = Convert.ToUInt16(_AINDialing[9]);
                 sTemp += temp.ToString("X4");
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL10_AIN_Union_ALARM_SMS_address, sTemp);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL10_AIN_Union_ALARM_SMS_address, sTemp);
 
             }
 

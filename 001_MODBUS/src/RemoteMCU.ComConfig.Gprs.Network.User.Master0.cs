@@ -88,7 +88,7 @@ namespace MODBUS
             {
                 string ret = "";
                 MODBUSRESULT result;
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, RS232_Baud_RateH_address, 16, out ret);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, RS232_Baud_RateH_address, 16, out ret);
 
                 if (result == MODBUSRESULT.OK)
                 {
@@ -173,7 +173,7 @@ namespace MODBUS
                 tmp = Convert.ToUInt16(_RS485_setting);
                 str += tmp.ToString("X4");
 
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, RS232_Baud_RateH_address, str);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, RS232_Baud_RateH_address, str);
             }
             #endregion
         }
@@ -200,7 +200,7 @@ namespace MODBUS
             {
                 string ret = "";
                 MODBUSRESULT result;
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, AddAlarmConfig, 8, out ret);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, AddAlarmConfig, 8, out ret);
 
                 if (result == MODBUSRESULT.OK)
                 {
@@ -233,7 +233,7 @@ namespace MODBUS
                     str += tmp.ToString("X4");
                 }
 
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, AddAlarmConfig, str);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AddAlarmConfig, str);
             }
         }
         /// <summary>
@@ -388,7 +388,7 @@ namespace MODBUS
             {
                 string ret = "";
                 MODBUSRESULT result;
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, TCP1_IP1_address, 18, out ret);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, TCP1_IP1_address, 18, out ret);
 
                 if (result == MODBUSRESULT.OK)
                 {
@@ -425,7 +425,7 @@ namespace MODBUS
                     return result;
                 }
                 ret = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, APN_address, 90, out ret);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, APN_address, 90, out ret);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -466,7 +466,7 @@ namespace MODBUS
                 }
 
                 ret = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, APN_set, 48, out ret);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, APN_set, 48, out ret);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -485,7 +485,7 @@ namespace MODBUS
 
 
                 ret = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Heartbeat, 1, out ret);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Heartbeat, 1, out ret);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -504,7 +504,7 @@ namespace MODBUS
 
 
                 ret = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, DomainName, 32, out ret);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DomainName, 32, out ret);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -573,7 +573,7 @@ namespace MODBUS
                 tmp = Convert.ToUInt16(_Reboot_Times2);
                 str += tmp.ToString("X4");
 
-                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TCP1_IP1_address, str);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TCP1_IP1_address, str);
                 if (result != MODBUSRESULT.OK) return result;
 
 
@@ -641,20 +641,20 @@ namespace MODBUS
                 {
                     str += "00";
                 }
-                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, APN_address, str);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, APN_address, str);
                 if (result != MODBUSRESULT.OK) return result;
 
 
                 str = "";
                 tmp = Convert.ToUInt16(_heartbeat);
                 str += tmp.ToString("X4");
-                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Heartbeat, str);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Heartbeat, str);
                 if (result != MODBUSRESULT.OK) return result;
 
                 str = "";
                 tmp = Convert.ToUInt16(_APN_SET);
                 str += tmp.ToString("X4");
-                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, APN_set, str);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, APN_set, str);
                 if (result != MODBUSRESULT.OK) return result;
 
 
@@ -680,7 +680,7 @@ namespace MODBUS
                     str += "00";
                 }
 
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, DomainName, str);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DomainName, str);
             }
         }
         /// <summary>
@@ -766,7 +766,7 @@ namespace MODBUS
             {
                 string ret = "";
                 MODBUSRESULT result;
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, TCP1_IP1_address, 16, out ret);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, TCP1_IP1_address, 16, out ret);
 
                 if (result == MODBUSRESULT.OK)
                 {
@@ -839,7 +839,7 @@ namespace MODBUS
                 tmpL = Convert.ToUInt16(_Break_Idle_Times2);
                 str += tmpL.ToString("X4");
 
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TCP1_IP1_address, str);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TCP1_IP1_address, str);
             }
         }
         /// <summary>

@@ -49,7 +49,7 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN1_Status_address) 
-                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_Status_address, strValue);
+                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DIN1_Status_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
@@ -72,7 +72,7 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN1_NAME_address) 
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DIN1_NAME_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
@@ -94,7 +94,7 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN5_NAME_address) 
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN5_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DIN5_NAME_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN1
@@ -104,7 +104,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[0]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL1_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN2
@@ -114,7 +114,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[1]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL2_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN3
@@ -124,7 +124,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[2]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL3_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN4
@@ -134,7 +134,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[3]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL4_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN5
@@ -144,7 +144,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[4]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL5_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN6
@@ -154,7 +154,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[5]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL6_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN7
@@ -164,7 +164,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[6]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL7_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN8
@@ -174,7 +174,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[7]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_DIN_Interval_send_time_address, strValue);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL8_DIN_Interval_send_time_address, strValue);
             }
 
 
@@ -217,7 +217,7 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN1_Status_address) 
-                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_Status_address, strValue);
+                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DIN1_Status_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
@@ -227,7 +227,7 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN1_NAME_address) 
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DIN1_NAME_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 strValue = "";
@@ -237,7 +237,7 @@ namespace MODBUS
                 }
 
                 //--Write Data      (DIN5_NAME_address) 
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN5_NAME_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DIN5_NAME_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN1
@@ -247,7 +247,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[0]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL1_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN2
@@ -257,7 +257,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[1]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL2_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN3
@@ -267,7 +267,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[2]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL3_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN4
@@ -277,7 +277,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[3]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL4_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN5
@@ -287,7 +287,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[4]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL5_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN6
@@ -297,7 +297,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[5]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL6_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN7
@@ -307,7 +307,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[6]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_DIN_Interval_send_time_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL7_DIN_Interval_send_time_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN8
@@ -317,7 +317,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_Trans_Times[7]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_DIN_Interval_send_time_address, strValue);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL8_DIN_Interval_send_time_address, strValue);
             }
         }
 
@@ -424,7 +424,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[0]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL1_DIN_Union_ALARM_SMS_address, strValue);
+                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL1_DIN_Union_ALARM_SMS_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN2
@@ -434,7 +434,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[1]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL2_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL2_DIN_Union_ALARM_SMS_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN3
@@ -444,7 +444,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[2]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL3_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL3_DIN_Union_ALARM_SMS_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN4
@@ -454,7 +454,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[3]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL4_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL4_DIN_Union_ALARM_SMS_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN5
@@ -464,7 +464,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[4]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL5_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL5_DIN_Union_ALARM_SMS_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN6
@@ -474,7 +474,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[5]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL6_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL6_DIN_Union_ALARM_SMS_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN7
@@ -484,7 +484,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[6]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL7_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL7_DIN_Union_ALARM_SMS_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN8
@@ -494,7 +494,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[7]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL8_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL8_DIN_Union_ALARM_SMS_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN9
@@ -504,7 +504,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[8]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL9_DIN_Union_ALARM_SMS_address, strValue);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL9_DIN_Union_ALARM_SMS_address, strValue);
                 if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //==DIN10
@@ -514,7 +514,7 @@ namespace MODBUS
                 value = Convert.ToUInt16(_DINDialing[9]);
                 strValue += value.ToString("X4");
                 //--Write Data
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL10_DIN_Union_ALARM_SMS_address, strValue);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL10_DIN_Union_ALARM_SMS_address, strValue);
 
             }
         }

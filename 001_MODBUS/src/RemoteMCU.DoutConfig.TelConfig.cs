@@ -10,7 +10,7 @@ namespace MODBUS
             public MODBUSRESULT Read()
             {
                 string Sdata = "";
-                MODBUSRESULT mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT1_Status_address, 24, out Sdata);
+                MODBUSRESULT mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT1_Status_address, 24, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -37,7 +37,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT1_Name_address, 80, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT1_Name_address, 80, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -61,7 +61,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT1_CLOSE_DIS_address, 64, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT1_CLOSE_DIS_address, 64, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -85,7 +85,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT3_CLOSE_DIS_address, 64, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT3_CLOSE_DIS_address, 64, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -109,7 +109,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT1_OPEN_DIS_address, 64, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT1_OPEN_DIS_address, 64, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -133,7 +133,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT3_OPEN_DIS_address, 64, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT3_OPEN_DIS_address, 64, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -162,7 +162,7 @@ namespace MODBUS
             public MODBUSRESULT Export_Read()
             {
                 string Sdata = "";
-                MODBUSRESULT mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT1_Status_address, 24, out Sdata);
+                MODBUSRESULT mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT1_Status_address, 24, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -189,7 +189,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT1_Name_address, 80, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT1_Name_address, 80, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -213,7 +213,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT1_CLOSE_DIS_address, 64, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT1_CLOSE_DIS_address, 64, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -237,7 +237,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT3_CLOSE_DIS_address, 64, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT3_CLOSE_DIS_address, 64, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -261,7 +261,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT1_OPEN_DIS_address, 64, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT1_OPEN_DIS_address, 64, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -285,7 +285,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, DOUT3_OPEN_DIS_address, 64, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DOUT3_OPEN_DIS_address, 64, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -337,7 +337,7 @@ namespace MODBUS
                     value = Convert.ToUInt16(_DOUT_Close_Frequency[i]);
                     Sdata += value.ToString("X4");
                 }
-                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, Sdata);
+                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT1_Status_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
 
@@ -362,7 +362,7 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT1_Name_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
                 Sdata = "";
@@ -385,7 +385,7 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT1_CLOSE_DIS_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
 
@@ -409,7 +409,7 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT3_CLOSE_DIS_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
 
@@ -433,7 +433,7 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT1_OPEN_DIS_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
 
@@ -457,7 +457,7 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_OPEN_DIS_address, Sdata);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT3_OPEN_DIS_address, Sdata);
             }
 
 
@@ -489,7 +489,7 @@ namespace MODBUS
                     value = Convert.ToUInt16(_DOUT_Close_Frequency[i]);
                     Sdata += value.ToString("X4");
                 }
-                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, Sdata);
+                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT1_Status_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
 
@@ -498,7 +498,7 @@ namespace MODBUS
                 {
                     Sdata += _DOUT_NAME_UINT16[i];
                 }
-                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT1_Name_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
                 Sdata = "";
@@ -506,7 +506,7 @@ namespace MODBUS
                 {
                     Sdata += _DOUT_CLOSE_DIS_NAME_UINT16[i];
                 }
-                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT1_CLOSE_DIS_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
 
@@ -515,7 +515,7 @@ namespace MODBUS
                 {
                     Sdata += _DOUT_CLOSE_DIS_NAME_UINT16[i + 2];
                 }
-                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT3_CLOSE_DIS_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
 
@@ -524,7 +524,7 @@ namespace MODBUS
                 {
                     Sdata += _DOUT_OPEN_DIS_NAME_UINT16[i];
                 }
-                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT1_OPEN_DIS_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
 
@@ -533,7 +533,7 @@ namespace MODBUS
                 {
                     Sdata += _DOUT_OPEN_DIS_NAME_UINT16[i + 2];
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_OPEN_DIS_address, Sdata);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, DOUT3_OPEN_DIS_address, Sdata);
             }
         }
 
@@ -584,7 +584,7 @@ namespace MODBUS
             public MODBUSRESULT Read()
             {
                 string Sdata = "";
-                MODBUSRESULT mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, TEL_Number1_address, 105, out Sdata);
+                MODBUSRESULT mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, TEL_Number1_address, 105, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -609,7 +609,7 @@ namespace MODBUS
 
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, TEL_Number6_address, 105, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, TEL_Number6_address, 105, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -637,7 +637,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, RegTEL_COF.TEL_Number_Setting, 10, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, RegTEL_COF.TEL_Number_Setting, 10, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -662,7 +662,7 @@ namespace MODBUS
             public MODBUSRESULT Export_Read()
             {
                 string Sdata = "";
-                MODBUSRESULT mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, TEL_Number1_address, 105, out Sdata);
+                MODBUSRESULT mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, TEL_Number1_address, 105, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -687,7 +687,7 @@ namespace MODBUS
 
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, TEL_Number6_address, 105, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, TEL_Number6_address, 105, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -715,7 +715,7 @@ namespace MODBUS
                     return mr;
 
                 Sdata = "";
-                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, RegTEL_COF.TEL_Number_Setting, 10, out Sdata);
+                mr = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, RegTEL_COF.TEL_Number_Setting, 10, out Sdata);
                 if (mr == MODBUSRESULT.OK)
                 {
                     try
@@ -756,7 +756,7 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, Sdata);
+                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL_Number1_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
 
@@ -783,7 +783,7 @@ namespace MODBUS
                         Sdata += "00";
                     }
                 }
-                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL_Number6_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
 
@@ -795,7 +795,7 @@ namespace MODBUS
                     Sdata += value.ToString("X4");
 
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, RegTEL_COF.TEL_Number_Setting, Sdata);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, RegTEL_COF.TEL_Number_Setting, Sdata);
             }
 
 
@@ -807,7 +807,7 @@ namespace MODBUS
                 {
                     Sdata += _TEL_Number_UINT16[i];
                 }
-                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, Sdata);
+                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL_Number1_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
                 Sdata = "";
@@ -815,7 +815,7 @@ namespace MODBUS
                 {
                     Sdata += _TEL_Number_UINT16[i];
                 }
-                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, Sdata);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, TEL_Number6_address, Sdata);
                 if (mr != MODBUSRESULT.OK) return mr;
 
                 Sdata = "";
@@ -826,7 +826,7 @@ namespace MODBUS
                     Sdata += value.ToString("X4");
 
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, RegTEL_COF.TEL_Number_Setting, Sdata);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, RegTEL_COF.TEL_Number_Setting, Sdata);
             }
         }
     }

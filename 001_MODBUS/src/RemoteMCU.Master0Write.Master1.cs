@@ -68,7 +68,7 @@ namespace MODBUS
                     }
                 }
 
-                MODBUSRESULT RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_start_address, strwritevalue);
+                MODBUSRESULT RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_start_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -128,7 +128,7 @@ namespace MODBUS
                     }
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register7_start_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register7_start_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -188,7 +188,7 @@ namespace MODBUS
                     }
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_start_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register13_start_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -199,7 +199,7 @@ namespace MODBUS
                     strwritevalue += regvalue.ToString("X4");
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_high_low_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -226,7 +226,7 @@ namespace MODBUS
                     }
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_NAME_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -253,7 +253,7 @@ namespace MODBUS
                     }
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register5_NAME_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -280,7 +280,7 @@ namespace MODBUS
                     }
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register9_NAME_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -307,7 +307,7 @@ namespace MODBUS
                     }
                 }
 
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_NAME_address, strwritevalue);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register13_NAME_address, strwritevalue);
 
             }
 
@@ -372,7 +372,7 @@ namespace MODBUS
                     }
                 }
 
-                MODBUSRESULT RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_start_address, strwritevalue);
+                MODBUSRESULT RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_start_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -432,7 +432,7 @@ namespace MODBUS
                     }
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register7_start_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register7_start_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -492,7 +492,7 @@ namespace MODBUS
                     }
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_start_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register13_start_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -503,7 +503,7 @@ namespace MODBUS
                     strwritevalue += regvalue.ToString("X4");
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_high_low_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -513,7 +513,7 @@ namespace MODBUS
                     strwritevalue += _Expand_Register_NAME_UINT16[i];
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_NAME_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -523,7 +523,7 @@ namespace MODBUS
                     strwritevalue += _Expand_Register_NAME_UINT16[i + 4];
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register5_NAME_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -533,7 +533,7 @@ namespace MODBUS
                     strwritevalue += _Expand_Register_NAME_UINT16[i + 8];
                 }
 
-                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, strwritevalue);
+                RetValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register9_NAME_address, strwritevalue);
                 if (RetValue != MODBUSRESULT.OK) return RetValue;
 
                 strwritevalue = "";
@@ -543,7 +543,7 @@ namespace MODBUS
                     strwritevalue += _Expand_Register_NAME_UINT16[i + 12];
                 }
 
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_NAME_address, strwritevalue);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register13_NAME_address, strwritevalue);
 
             }
 

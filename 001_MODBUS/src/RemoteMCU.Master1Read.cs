@@ -10,7 +10,7 @@ namespace MODBUS
             {
                 string szRegValue = "";
                 MODBUSRESULT nResult;
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register17_start_address, 6 * 16, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -48,7 +48,7 @@ namespace MODBUS
 
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register23_start_address, 6 * 16, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -85,7 +85,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register29_start_address, 4 * 16, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -122,7 +122,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register_Current_address, 16, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -143,7 +143,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register1_high_low_address, 16, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -165,7 +165,7 @@ namespace MODBUS
 
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register1_NAME_address, 4 * 20, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -191,7 +191,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register5_NAME_address, 4 * 20, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -217,7 +217,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register9_NAME_address, 4 * 20, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -243,7 +243,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register13_NAME_address, 4 * 20, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -274,7 +274,7 @@ namespace MODBUS
             {
                 string szRegValue = "";
                 MODBUSRESULT nResult;
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register17_start_address, 6 * 16, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -306,7 +306,7 @@ namespace MODBUS
 
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register23_start_address, 6 * 16, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -343,7 +343,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register29_start_address, 4 * 16, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -380,7 +380,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register_Current_address, 16, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -401,7 +401,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register1_high_low_address, 16, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -423,7 +423,7 @@ namespace MODBUS
 
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register1_NAME_address, 4 * 20, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -449,7 +449,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register5_NAME_address, 4 * 20, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -475,7 +475,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register9_NAME_address, 4 * 20, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)
@@ -501,7 +501,7 @@ namespace MODBUS
                     return nResult;
 
                 szRegValue = "";
-                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 3,
+                nResult = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS,
                                                  Expand_Register13_NAME_address, 4 * 20, out szRegValue);
 
                 if (MODBUSRESULT.OK == nResult)

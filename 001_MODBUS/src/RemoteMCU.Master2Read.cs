@@ -8,7 +8,7 @@ namespace MODBUS
             public MODBUSRESULT Read()
             {
                 string data = "";
-                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register33_start_address, 96, out data);
+                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register33_start_address, 96, out data);
 
                 if (result == MODBUSRESULT.OK)
                 {
@@ -48,7 +48,7 @@ namespace MODBUS
                 }
 
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register39_start_address, 0x0C * 8, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register39_start_address, 0x0C * 8, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -87,7 +87,7 @@ namespace MODBUS
                 }
 
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register45_start_address, 0x10 * 4, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register45_start_address, 0x10 * 4, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -127,7 +127,7 @@ namespace MODBUS
                 }
 
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register_Current_address, 0x01 * 16, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register_Current_address, 0x01 * 16, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -148,7 +148,7 @@ namespace MODBUS
                 }
 
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register1_high_low_address, 0x01 * 16, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_high_low_address, 0x01 * 16, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -169,7 +169,7 @@ namespace MODBUS
                 }
                 //读取顺时空间1-1名称
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register1_NAME_address, 0x14 * 4, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_NAME_address, 0x14 * 4, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -195,7 +195,7 @@ namespace MODBUS
                 }
                 //读取顺时空间5-1名称
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register5_NAME_address, 0x14 * 4, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register5_NAME_address, 0x14 * 4, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -221,7 +221,7 @@ namespace MODBUS
                 }
                 //读取顺时空间9-1名称
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register9_NAME_address, 0x14 * 4, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register9_NAME_address, 0x14 * 4, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -247,7 +247,7 @@ namespace MODBUS
                 }
                 //读取顺时空间13-1名称
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register13_NAME_address, 0x14 * 4, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register13_NAME_address, 0x14 * 4, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -276,7 +276,7 @@ namespace MODBUS
             public MODBUSRESULT Export_Read()
             {
                 string data = "";
-                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register33_start_address, 96, out data);
+                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register33_start_address, 96, out data);
 
                 if (result == MODBUSRESULT.OK)
                 {
@@ -310,7 +310,7 @@ namespace MODBUS
                 }
 
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register39_start_address, 0x0C * 8, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register39_start_address, 0x0C * 8, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -349,7 +349,7 @@ namespace MODBUS
                 }
 
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register45_start_address, 0x10 * 4, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register45_start_address, 0x10 * 4, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -389,7 +389,7 @@ namespace MODBUS
                 }
 
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register_Current_address, 0x01 * 16, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register_Current_address, 0x01 * 16, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -410,7 +410,7 @@ namespace MODBUS
                 }
 
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register1_high_low_address, 0x01 * 16, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_high_low_address, 0x01 * 16, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -431,7 +431,7 @@ namespace MODBUS
                 }
                 //读取顺时空间1-1名称
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register1_NAME_address, 0x14 * 4, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_NAME_address, 0x14 * 4, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -457,7 +457,7 @@ namespace MODBUS
                 }
                 //读取顺时空间5-1名称
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register5_NAME_address, 0x14 * 4, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register5_NAME_address, 0x14 * 4, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -483,7 +483,7 @@ namespace MODBUS
                 }
                 //读取顺时空间9-1名称
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register9_NAME_address, 0x14 * 4, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register9_NAME_address, 0x14 * 4, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -509,7 +509,7 @@ namespace MODBUS
                 }
                 //读取顺时空间13-1名称
                 data = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Expand_Register13_NAME_address, 0x14 * 4, out data);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register13_NAME_address, 0x14 * 4, out data);
                 if (result == MODBUSRESULT.OK)
                 {
                     try

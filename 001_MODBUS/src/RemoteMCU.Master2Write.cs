@@ -41,14 +41,14 @@ namespace MODBUS
                         for (int j = count; j < 8; j += 2)
                             data += "0000";
                     }
-                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, blockAddress[block], data);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, blockAddress[block], data);
                     if (result != MODBUSRESULT.OK) return result;
                 }
 
                 data = "";
                 for (int i = 0; i < 16; i++)
                     data += _high_low[i].ToString("X4");
-                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, data);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_high_low_address, data);
                 if (result != MODBUSRESULT.OK) return result;
 
                 int[] nameAddress = { Expand_Register1_NAME_address, Expand_Register5_NAME_address, Expand_Register9_NAME_address, Expand_Register13_NAME_address };
@@ -69,7 +69,7 @@ namespace MODBUS
                         for (int j = count; j < 40; j++)
                             data += "00";
                     }
-                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, nameAddress[block], data);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, nameAddress[block], data);
                     if (result != MODBUSRESULT.OK) return result;
                 }
                 return result;
@@ -108,14 +108,14 @@ namespace MODBUS
                         for (int j = count; j < 8; j += 2)
                             data += "0000";
                     }
-                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, blockAddress[block], data);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, blockAddress[block], data);
                     if (result != MODBUSRESULT.OK) return result;
                 }
 
                 data = "";
                 for (int i = 0; i < 16; i++)
                     data += _high_low[i].ToString("X4");
-                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, data);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_high_low_address, data);
                 if (result != MODBUSRESULT.OK) return result;
 
                 int[] nameAddress = { Expand_Register1_NAME_address, Expand_Register5_NAME_address, Expand_Register9_NAME_address, Expand_Register13_NAME_address };
@@ -124,7 +124,7 @@ namespace MODBUS
                     data = "";
                     for (int i = 0; i < 4; i++)
                         data += _Expand_Register_NAME_UINT16[block * 4 + i];
-                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, nameAddress[block], data);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, nameAddress[block], data);
                     if (result != MODBUSRESULT.OK) return result;
                 }
                 return result;

@@ -10,7 +10,7 @@ namespace MODBUS
             public MODBUSRESULT Read()
             {
                 string sResult = "";
-                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register49_start_address, 6 * 16, out sResult);
+                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register49_start_address, 6 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -43,7 +43,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register55_start_address, 6 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register55_start_address, 6 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -76,7 +76,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register61_start_address, 4 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register61_start_address, 4 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -109,7 +109,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register_Current_address, 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register_Current_address, 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -127,7 +127,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register1_high_low_address, 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_high_low_address, 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -145,7 +145,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register1_NAME_address, 5 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_NAME_address, 5 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -168,7 +168,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register5_NAME_address, 5 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register5_NAME_address, 5 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -191,7 +191,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register9_NAME_address, 5 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register9_NAME_address, 5 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -214,7 +214,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register13_NAME_address, 5 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register13_NAME_address, 5 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -244,7 +244,7 @@ namespace MODBUS
             public MODBUSRESULT Export_Read()
             {
                 string sResult = "";
-                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register49_start_address, 6 * 16, out sResult);
+                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register49_start_address, 6 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -272,7 +272,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register55_start_address, 6 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register55_start_address, 6 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -305,7 +305,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register61_start_address, 4 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register61_start_address, 4 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -338,7 +338,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register_Current_address, 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register_Current_address, 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -356,7 +356,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register1_high_low_address, 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_high_low_address, 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -374,7 +374,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register1_NAME_address, 5 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register1_NAME_address, 5 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -397,7 +397,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register5_NAME_address, 5 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register5_NAME_address, 5 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -420,7 +420,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register9_NAME_address, 5 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register9_NAME_address, 5 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -443,7 +443,7 @@ namespace MODBUS
                 else return result;
 
                 sResult = "";
-                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, Expand_Register13_NAME_address, 5 * 16, out sResult);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Expand_Register13_NAME_address, 5 * 16, out sResult);
                 if (result == MODBUSRESULT.OK)
                 {
                     try

@@ -63,7 +63,7 @@ namespace MODBUS
                         strValue += "00";
                     }
                 }
-                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register49_start_address, strValue);
+                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register49_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -118,7 +118,7 @@ namespace MODBUS
                         strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register55_start_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register55_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -173,7 +173,7 @@ namespace MODBUS
                         strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register61_start_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register61_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -182,7 +182,7 @@ namespace MODBUS
                     value = Convert.ToUInt16(_high_low[i]);
                     strValue += value.ToString("X4");
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_high_low_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_high_low_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -210,7 +210,7 @@ namespace MODBUS
                         strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_NAME_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -239,7 +239,7 @@ namespace MODBUS
                         strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register5_NAME_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register5_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -268,7 +268,7 @@ namespace MODBUS
                         strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register9_NAME_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register9_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -296,7 +296,7 @@ namespace MODBUS
                         strValue += "00";
                     }
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register13_NAME_address, strValue);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register13_NAME_address, strValue);
             }
 
             public MODBUSRESULT Import_Write()
@@ -355,7 +355,7 @@ namespace MODBUS
                         strValue += "00";
                     }
                 }
-                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register49_start_address, strValue);
+                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register49_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -410,7 +410,7 @@ namespace MODBUS
                         strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register55_start_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register55_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -465,7 +465,7 @@ namespace MODBUS
                         strValue += "00";
                     }
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register61_start_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register61_start_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -474,7 +474,7 @@ namespace MODBUS
                     value = Convert.ToUInt16(_high_low[i]);
                     strValue += value.ToString("X4");
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_high_low_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_high_low_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -482,7 +482,7 @@ namespace MODBUS
                 {
                     strValue += _Expand_Register_NAME_UINT16[i];
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register1_NAME_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register1_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -490,7 +490,7 @@ namespace MODBUS
                 {
                     strValue += _Expand_Register_NAME_UINT16[i + 4];
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register5_NAME_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register5_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -498,7 +498,7 @@ namespace MODBUS
                 {
                     strValue += _Expand_Register_NAME_UINT16[i + 8];
                 }
-                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register9_NAME_address, strValue);
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register9_NAME_address, strValue);
                 if (retValue != MODBUSRESULT.OK) return retValue;
 
                 strValue = "";
@@ -506,7 +506,7 @@ namespace MODBUS
                 {
                     strValue += _Expand_Register_NAME_UINT16[i + 12];
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Expand_Register13_NAME_address, strValue);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Expand_Register13_NAME_address, strValue);
             }
         }
 
@@ -549,7 +549,7 @@ namespace MODBUS
             {
                 String outs;
                 MODBUSRESULT retValue = objMB.ReadMultiRegister(Addr.ToString("X2"),
-                                                      0x03, _AddrSMS, 32, out outs);
+                                                      Modbus.READ_HOLDING_REGISTERS, _AddrSMS, 32, out outs);
                 if (retValue == MODBUSRESULT.OK)
                 {
                     try
@@ -594,7 +594,7 @@ namespace MODBUS
                 }
 
 
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, _AddrSMS, strValue);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, _AddrSMS, strValue);
 
             }
         }
@@ -634,7 +634,7 @@ namespace MODBUS
             {
                 String outs;
                 MODBUSRESULT retValue = objMB.ReadMultiRegister(Addr.ToString("X2"),
-                                                      0x04, AddUpState, AddUpState * 2, out outs);
+                                                      Modbus.READ_INPUT_REGISTERS, AddUpState, AddUpState * 2, out outs);
                 if (retValue == MODBUSRESULT.OK)
                 {
                     try
@@ -653,7 +653,7 @@ namespace MODBUS
                 else return retValue;
 
                 retValue = objMB.ReadMultiRegister(Addr.ToString("X2"),
-                                                      0x04, AddDownState, AddUpState * 2, out outs);
+                                                      Modbus.READ_INPUT_REGISTERS, AddDownState, AddUpState * 2, out outs);
                 if (retValue == MODBUSRESULT.OK)
                 {
                     try
@@ -718,7 +718,7 @@ namespace MODBUS
             {
                 String outs;
                 MODBUSRESULT retValue = objMB.ReadMultiRegister(Addr.ToString("X2"),
-                                                                0x03, History_COUNTH_address, 4, out outs);
+                                                                Modbus.READ_HOLDING_REGISTERS, History_COUNTH_address, 4, out outs);
                 if (retValue == MODBUSRESULT.OK)
                 {
                     try
@@ -743,7 +743,7 @@ namespace MODBUS
                 String strValue = "";
                 strValue = _History_Inquiry.ToString("X8");
                 return objMB.WriteMultiRegister(Addr.ToString("X2"),
-                                          0x10, History_InquiryH_address, strValue);
+                                          Modbus.WRITE_MULTIPLE_REGISTERS, History_InquiryH_address, strValue);
             }
         }
 

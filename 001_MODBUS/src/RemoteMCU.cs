@@ -132,7 +132,7 @@ namespace MODBUS
             {
                 string data = "";
 
-                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, AddUserInfo, 0x1, out data);
+                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, AddUserInfo, 0x1, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -188,7 +188,7 @@ namespace MODBUS
             {
                 string data = "";
 
-                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, AddNewPassWord, 0x2, out data);
+                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, AddNewPassWord, 0x2, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -218,7 +218,7 @@ namespace MODBUS
                 data += ui16.ToString("X4");
                 ui16 = System.Convert.ToUInt16(this._PassWord);
                 data += ui16.ToString("X4");
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AddNewPassWord, data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, AddNewPassWord, data);
             }
         }
 
@@ -253,7 +253,7 @@ namespace MODBUS
             {
                 string data = "";
 
-                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, RTU_YEAR_address, 0x8, out data);
+                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, RTU_YEAR_address, 0x8, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -287,7 +287,7 @@ namespace MODBUS
                 }
                 ui16 = System.Convert.ToUInt16(this._WriteEn);
                 data += ui16.ToString("X4");
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, RTU_YEAR_address, data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, RTU_YEAR_address, data);
             }
         }
         public class RegASSOCIATE
@@ -315,7 +315,7 @@ namespace MODBUS
             {
                 string data = "";
 
-                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, Event_address, 40, out data);
+                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, Event_address, 40, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -345,7 +345,7 @@ namespace MODBUS
                     ui16 = System.Convert.ToUInt16(this._Event_Action[i]);
                     data += ui16.ToString("X4");
                 }
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, Event_address, data);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), Modbus.WRITE_MULTIPLE_REGISTERS, Event_address, data);
             }
         }
 
@@ -468,7 +468,7 @@ namespace MODBUS
 
 
                 string data = "";
-                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, DIN1_Status_address, 32, out data);
+                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DIN1_Status_address, 32, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -495,7 +495,7 @@ namespace MODBUS
                     return ret;
                 }
                 data = "";
-                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, DIN1_NAME_address, 80, out data);
+                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DIN1_NAME_address, 80, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -524,7 +524,7 @@ namespace MODBUS
                     return ret;
                 }
                 data = "";
-                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, DIN5_NAME_address, 80, out data);
+                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DIN5_NAME_address, 80, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -554,7 +554,7 @@ namespace MODBUS
 
                 data = "";
 
-                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x4, DIN_current_value, 8, out data);
+                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_INPUT_REGISTERS, DIN_current_value, 8, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -581,7 +581,7 @@ namespace MODBUS
 
                 data = "";
 
-                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, TEL1_DIN_Interval_send_time_address, 40, out data);
+                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, TEL1_DIN_Interval_send_time_address, 40, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -618,7 +618,7 @@ namespace MODBUS
             {
 
                 string data = "";
-                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, DIN1_Status_address, 32, out data);
+                MODBUSRESULT ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DIN1_Status_address, 32, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -645,7 +645,7 @@ namespace MODBUS
                     return ret;
                 }
                 data = "";
-                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, DIN1_NAME_address, 80, out data);
+                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DIN1_NAME_address, 80, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -674,7 +674,7 @@ namespace MODBUS
                     return ret;
                 }
                 data = "";
-                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, DIN5_NAME_address, 80, out data);
+                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, DIN5_NAME_address, 80, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -704,7 +704,7 @@ namespace MODBUS
 
                 data = "";
 
-                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x4, DIN_current_value, 8, out data);
+                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_INPUT_REGISTERS, DIN_current_value, 8, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
@@ -731,7 +731,7 @@ namespace MODBUS
 
                 data = "";
 
-                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x3, TEL1_DIN_Interval_send_time_address, 40, out data);
+                ret = objMB.ReadMultiRegister(Addr.ToString("X2"), Modbus.READ_HOLDING_REGISTERS, TEL1_DIN_Interval_send_time_address, 40, out data);
                 if (ret == MODBUSRESULT.OK)
                 {
                     try
