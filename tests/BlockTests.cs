@@ -363,13 +363,15 @@ namespace Tests
                 var mcu = line.Connect();
                 var unreported = new List<string>();
                 foreach (var b in blocks)
+                {
+                    object reg = typeof(RemoteMCU).GetProperty(b).GetValue(mcu);
                     foreach (var m in new[] { "Write", "Export_Read", "Import_Write" })
                     {
-                        object reg = typeof(RemoteMCU).GetProperty(b).GetValue(mcu);
                         var method = reg.GetType().GetMethod(m);
                         if (method != null && (MODBUSRESULT)method.Invoke(reg, null) != (m == "Export_Read" ? MODBUSRESULT.OK : MODBUSRESULT.NONSPECFUNCTIONERR))
                             unreported.Add(b + "." + m);
                     }
+                }
                 Assert.Empty(unreported);
                 string flag;
                 Assert.Equal(MODBUSRESULT.OK, new Modbus(line.Port, 9600, Parity.None, 500).ReadMultiRegister("01", 3, 0x1D7, 1, out flag));
